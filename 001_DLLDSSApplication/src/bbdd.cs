@@ -1443,6 +1443,138 @@ namespace DLLDSSApplication
 
         }
 
+        ///Project lookups: the greenhouse and cropfor rows are found by the project's name, and the last
+        ///one of that name is taken.
+        /// <summary>
+        /// Runs one query with one parameter in the same way as the loads above: its own
+        /// connection, failures shown in a message box, and an empty table then returned.
+        /// </summary>
+        private DataTable load_where(String ssql, String parameter, object value)
+        {
+            DataTable dtm = new DataTable();
+            SqlConnection cnn = new SqlConnection(_cnn);
+            SqlDataAdapter sqlDA = new SqlDataAdapter(ssql, cnn);
+            sqlDA.SelectCommand.Parameters.AddWithValue(parameter, value ?? "");
+            try
+            {
+                if (cnn.State == ConnectionState.Open) { cnn.Close(); }
+                else
+                {
+                    cnn.Open(); sqlDA.Fill(dtm);
+                    cnn.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("An exception caught, " + ex);
+            }
+            return dtm;
+        }
+        public DataTable find_size_greenhouse(String name)
+        {
+            return load_where("SELECT TOP 1 Size FROM Greenhouse WHERE [Name of greenhouse] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable find_last_medio_cultivo(String name)
+        {
+            return load_where("SELECT TOP 1 [Cropping media] FROM Greenhouse WHERE [Name of greenhouse] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable last_id_salinity_in_greenhouse(String name)
+        {
+            return load_where("SELECT TOP 1 id_salinity FROM Greenhouse WHERE [Name of greenhouse] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable find_coeficiente_uniformidad(String name)
+        {
+            return load_where("SELECT TOP 1 [Uniformity coefficient] FROM Greenhouse WHERE [Name of greenhouse] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable find_clima(String name)
+        {
+            return load_where("SELECT TOP 1 id_location FROM Greenhouse WHERE [Name of greenhouse] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable find_volumen_estiercol(String name)
+        {
+            return load_where("SELECT TOP 1 [Volume of manure applied] FROM Greenhouse WHERE [Name of greenhouse] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable count_tipo_estiercol(String name)
+        {
+            return load_where("SELECT COUNT(id_manure) FROM Greenhouse WHERE [Name of greenhouse] = @Name", "@Name", name);
+        }
+        public DataTable find_tipo_estiercol(String name)
+        {
+            return load_where("SELECT TOP 1 id_manure FROM Greenhouse WHERE [Name of greenhouse] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable find_id_greenh(String name)
+        {
+            return load_where("SELECT TOP 1 Id FROM Greenhouse WHERE [Name of greenhouse] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable find_id_diseño_riego(String name)
+        {
+            return load_where("SELECT TOP 1 id_irrigation FROM Greenhouse WHERE [Name of greenhouse] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable fecha_reciente(String name)
+        {
+            return load_where("SELECT TOP 1 [Date of most recent manure] FROM Greenhouse WHERE [Name of greenhouse] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable find_last_metodo_plantacion(String name)
+        {
+            return load_where("SELECT TOP 1 [Planting method] FROM Cropfor WHERE [Name of project] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable find_nmineral(String name)
+        {
+            return load_where("SELECT TOP 1 [Soil mineral N at planting] FROM Cropfor WHERE [Name of project] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable find_ecuacionETo(String name)
+        {
+            return load_where("SELECT TOP 1 EToAlmeria FROM Cropfor WHERE [Name of project] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable load_modify_dt_crop(String name)
+        {
+            return load_where("SELECT TOP 1 Id_Crop FROM Cropfor WHERE [Name of project] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable fecha_trasplantado_sembrado(String name)
+        {
+            return load_where("SELECT TOP 1 [Transplanting sowing date] FROM Cropfor WHERE [Name of project] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        public DataTable fecha_fin_cultivo(String name)
+        {
+            return load_where("SELECT TOP 1 [End of crop] FROM Cropfor WHERE [Name of project] = @Name ORDER BY Id DESC", "@Name", name);
+        }
+        // Lookups by the id that the caller passes; the ones on Whitening keep the order of entry.
+        public DataTable find_last_salinity(int id)
+        {
+            return load_where("SELECT drainagefractionvalue, ECirrigationwater FROM Salinity WHERE Id = @Id", "@Id", id);
+        }
+        public DataTable find_id_clima(int id)
+        {
+            return load_where("SELECT Place FROM Location WHERE Id = @Id", "@Id", id);
+        }
+        public DataTable find_estiercol(int id)
+        {
+            return load_where("SELECT Source FROM Manure WHERE Id = @Id", "@Id", id);
+        }
+        public DataTable find_diseño_riego(int id)
+        {
+            return load_where("SELECT Nombre FROM Irrigation WHERE Id = @Id", "@Id", id);
+        }
+        public DataTable enlazar_crop(int id)
+        {
+            return load_where("SELECT Cultivo FROM Crop WHERE Id = @Id", "@Id", id);
+        }
+        public DataTable count_id_whitening(int id)
+        {
+            return load_where("SELECT COUNT(Id) FROM Whitening WHERE Id_Greenhouse = @Id", "@Id", id);
+        }
+        public DataTable find_id_transmisividad(int id)
+        {
+            return load_where("SELECT Transmissivity FROM Whitening WHERE Id_Greenhouse = @Id ORDER BY Id", "@Id", id);
+        }
+        public DataTable fecha_app_encalado(int id)
+        {
+            return load_where("SELECT [Date of application] FROM Whitening WHERE Id_Greenhouse = @Id ORDER BY Id", "@Id", id);
+        }
+        public DataTable fecha_lavado_encalado(int id)
+        {
+            return load_where("SELECT [Date of removal] FROM Whitening WHERE Id_Greenhouse = @Id ORDER BY Id", "@Id", id);
+        }
     }
     #endregion
 }

@@ -55,6 +55,14 @@ namespace DLLDSSApplication
 			return fraction;
 		}
 
+		/// <summary>
+		/// Takes the uniformity coefficient of the soil or substrate entered for the project.
+		/// </summary>
+		public void obtenercoefcultivosuelo(double coefficient)
+		{
+			UniformityCoefficient = coefficient;
+		}
+
 		//Calling this function evokes all other functions defined above.
 		public void _dsscomponent(greenhouse gh, double[] dailyNuptake, double[] dailyETc)
 		{

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Data;
-using Excel;
+using ExcelDataReader;
 using System.Windows.Forms;
 
 namespace DLLDSSApplication

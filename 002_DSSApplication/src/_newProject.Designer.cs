@@ -859,6 +859,7 @@ namespace DSSApplication
             this.metroTile5.TabIndex = 43;
             this.metroTile5.Text = "Add manure";
             this.metroTile5.TileTextFontSize = MetroFramework.MetroTileTextSize.Tall;
+            this.metroTile5.Click += new System.EventHandler(this.metroTile5_Click);
             this.metroTile5.UseSelectable = true;
             this.metroTile5.Visible = false;
             // 

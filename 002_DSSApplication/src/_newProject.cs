@@ -112,7 +112,7 @@ namespace DSSApplication
         {
             odt_location = bd.load_location();
             metroComboBox2.DataSource = odt_location;
-            metroComboBox2.DisplayMember = "Lugar";
+            metroComboBox2.DisplayMember = "Place";
         }
         public void load_soil()
         {
@@ -136,7 +136,7 @@ namespace DSSApplication
 
         private void metroTile5_Click(object sender, EventArgs e)
         {
-            addmanunure _addmanunure = new addmanunure();
+            addmanureform _addmanunure = new addmanureform();
             _addmanunure.ofr = this;
             _addmanunure.Show();
         }
@@ -1418,7 +1418,7 @@ namespace DSSApplication
             string a = metroTextBox4.Text;
 
             //solver component
-            if (DLLDSSApplication.solver.IsNumeric(metroTextBox2.Text) == false)
+            if (DLLDSSApplication.solver.IsNumeric(metroTextBox4.Text) == false)
             {
                 metroTextBox4.Text = "0.00";
             }
@@ -1512,7 +1512,7 @@ namespace DSSApplication
             string nom_clima = (string)odt_clilimaa.Rows[0][0];
             metroComboBox2.DataSource = odt_clilimaa;
             load_climate();
-            metroComboBox2.DisplayMember = "Nombre";
+            metroComboBox2.DisplayMember = "Place";
 
             //volumen del estiercol
             DataTable odt_estiercol = new DataTable();
@@ -1772,6 +1772,7 @@ namespace DSSApplication
             _importSalinity.get_name(metroTextBox1.Text);
             _importSalinity._fr = this;
             _importSalinity.Show();
+            if (getEditando()) _importSalinity.editar();
         }
 
         private void metroRadioButton2_CheckedChanged(object sender, EventArgs e)

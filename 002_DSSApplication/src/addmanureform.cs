@@ -10,6 +10,7 @@ namespace DSSApplication
 {
     public partial class addmanureform : MetroFramework.Forms.MetroForm
     {
+        public _newProject ofr;
         effects ef;
         bbdd bd;
         double BestM, BestB;
@@ -110,7 +111,7 @@ namespace DSSApplication
                         // A straight line through (log10 day, log10 %N) gives log10 %N = m*log10
                         // day + c, which is %N = 10^c * day^m. That is why a is 10^BestB and b is
                         // BestM.
-                        solver.FindLinearLeastSquaresFit(Points, ref BestM, ref BestB);
+                        solver.FindLinearLeastSquaresFit(Points, out BestM, out BestB);
                         var tiempo = DateTime.Now - fecha;
                         DataTable dt = new DataTable();
                         dt = bd.load_dt_manure();
@@ -134,6 +135,7 @@ namespace DSSApplication
                         dr[12] = (float)Convert.ToDouble(metroTextBoxDensity.Text);
                         dt.Rows.Add(dr);
                         bd.insert_Manure(dt);
+                        ofr.load_combo_manure();
                         System.Windows.Forms.Cursor.Current = Cursors.Default;
                         MetroFramework.MetroMessageBox.Show(this, "Los valores de (a,b) son (" + a.ToString("N2") + "," + b.ToString("N2") + "),  para el ajuste de %N = a*Día^b.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.Close();

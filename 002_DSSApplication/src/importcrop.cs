@@ -1,5 +1,5 @@
 using DLLDSSApplication;
-using Excel;
+using ExcelDataReader;
 using MetroFramework.Forms;
 using System;
 using System.Collections.Generic;
