@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DLLDSSApplication;
+using Xunit;
+
+namespace DSSApplication.Tests
+{
+    public class importcropTests : IDisposable
+    {
+        private readonly bbdd bd = new bbdd();
+
+        public void Dispose()
+        {
+            Ui.CloseAll();
+        }
+
+        private static importcrop OpenFromMainWindow()
+        {
+            Form1 main = Ui.Open<Form1>();
+            Ui.Click(main, "metroTile3");
+            return Application.OpenForms.OfType<importcrop>().Last();
+        }
+
+        [Fact]
+        public void CropReadFromAWorkbookIsSavedWithItsParameters()
+        {
+            string name = "Tomate " + Guid.NewGuid();
+            object[] sheet = Enumerable.Range(0, 27).Select(i => (object)(100 + i)).ToArray();
+            sheet[1] = name;
+            importcrop form = OpenFromMainWindow();
+            // What metroTile3_Click does with the chosen file once Excel is found on the machine.
+            DataSet ods = (DataSet)typeof(importcrop).GetMethod("readClimateExcel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Xlsx.Write(sheet) });
+            typeof(importcrop).GetField("ods", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, ods);
+            Ui.Set(form, "metroTextBox1", ods.Tables[0].Rows[1][3].ToString());
+
+            Assert.Empty(Ui.Messages(() => Ui.Click(form, "metroTile1")));
+
+            DataRow crop = bd.load_dt_crop().Rows[0];
+            Assert.Equal(name, crop["Cultivo"]);
+            Assert.Equal(1, crop["Id_location"]);
+            DataRow parameters = bd.load_crop_parameters_where_crop((int)crop["Id"]).Rows.Cast<DataRow>().Single();
+            Assert.Equal(106.0, parameters["basetemperature"]);
+            Assert.Equal(DBNull.Value, parameters["fractionofinterceptedparatmaturity"]);
+            Assert.Equal(118.0, parameters["thermaltimesenescenceperiod"]);
+            Assert.Equal(0.0, parameters["CTTendofgrowth"]);
+            Assert.Equal(125.0, parameters["nitrogencoefficienta"]);
+            Assert.Equal(123.0, parameters["KcSlopeCorrection"]);
+            Assert.False(form.Visible);
+        }
+
+        [Fact]
+        public void SavingWithNoLocationChosenAsksForIt()
+        {
+            importcrop form = OpenFromMainWindow();
+            int crops = bd.load_crop().Rows.Count;
+            ComboBox locations = Ui.Get<ComboBox>(form, "metroComboBox1");
+            // The list's handler reads the row of the selection and throws for none.
+            Record.Exception(() => locations.SelectedIndex = -1);
+
+            Assert.Equal(new[] { "Selecciona la Localización, este dato debe ser incluido" }, Ui.Messages(() => Ui.Click(form, "metroTile1")));
+
+            Assert.Equal(crops, bd.load_crop().Rows.Count);
+        }
+
+        [Fact]
+        public void AddedLocationIsListedAndAPlaceAlreadyThereIsRefused()
+        {
+            importcrop crops = OpenFromMainWindow();
+            string place = "Níjar " + Guid.NewGuid();
+            for (int attempt = 0; attempt < 2; attempt++)
+            {
+                Ui.Click(crops, "metroTile5");
+                addlocation form = Application.OpenForms.OfType<addlocation>().Last();
+                Assert.Same(crops, form.frm);
+                Ui.Set(form, "metroTextBox1", place);
+                Ui.Set(form, "metroTextBox2", "36º59'N");
+                Ui.Set(form, "metroTextBox3", "2º12'W");
+                Ui.Set(form, "metroTextBox4", "350");
+
+                Assert.Equal(attempt == 0 ? new string[0] : new[] { "La localización ya existe" }, Ui.Messages(() => Ui.Click(form, "metroTile1")));
+            }
+
+            Assert.Single(bd.load_location_where_place(place).Rows);
+            Assert.Contains(Ui.Get<ComboBox>(crops, "metroComboBox1").Items.Cast<DataRowView>(), r => (string)r["Place"] == place);
+        }
+    }
+}
