@@ -86,7 +86,7 @@ namespace DSSApplication
             odt_whitening.Clear();
             metroGrid1.DataSource = odt_whitening;
             metroGrid1.Columns[0].Visible = false;
-            // Column 1 receives the cropfor id during the save, so it is hidden with column 0.
+            // Column 1 receives the greenhouse id during the save, so it is hidden with column 0.
             metroGrid1.Columns[1].Visible = false;
 
             //se inicializa la variable id_salinity a 0
@@ -570,7 +570,7 @@ namespace DSSApplication
                                                 odt_cropfor.Clear();
                                                 odt_cropfor = bd.load_dt_cropfor();
                                                 int a = (int)odt_cropfor.Rows[odt_cropfor.Rows.Count - 1][0];
-                                                row[1] = a;
+                                                row[1] = id_greenhouse;
 
                                             }
 
@@ -579,8 +579,8 @@ namespace DSSApplication
                                             {
                                                 // Reached only after the whitening insert, which
                                                 // runs only after the cropfor insert succeeded,
-                                                // because column 1 of each whitening row must hold
-                                                // that cropfor id.
+                                                // so that the project is complete when its whitening
+                                                // rows, keyed by the greenhouse id, are written.
                                                 MetroFramework.MetroMessageBox.Show(this, "El nuevo proyecto fue creado", "Information", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                                 //cierra la ventana 
                                                 this.Close();
@@ -936,7 +936,7 @@ namespace DSSApplication
                                         odt_cropfor.Clear();
                                         odt_cropfor = bd.load_dt_cropfor();
                                         int a = (int)odt_cropfor.Rows[odt_cropfor.Rows.Count - 1][0];
-                                        row[1] = a;
+                                        row[1] = id_greenhouse;
 
                                     }
 

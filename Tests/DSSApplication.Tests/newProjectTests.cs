@@ -16,7 +16,7 @@ namespace DSSApplication.Tests
             Ui.CloseAll();
         }
 
-        private _newProject OpenFromMainWindow()
+        private static _newProject OpenFromMainWindow()
         {
             Form1 main = Ui.Open<Form1>();
             Ui.Click(main, "metroTile1");
@@ -25,19 +25,30 @@ namespace DSSApplication.Tests
             return form;
         }
 
-        [Fact]
-        public void SoilProjectIsSavedAsGreenhouseAndCropfor()
+        /// <summary>
+        /// Opens a new project from the main window and fills a soil project with a new manure.
+        /// </summary>
+        internal static _newProject FillSoilProject(string name)
         {
+            bbdd bd = new bbdd();
             DataTable manure = bd.load_dt_manure();
             manure.Rows.Add(0, 1, "Estiércol " + Guid.NewGuid(), 30, 20, 10, 5, 30, 0.1, 1, 0.4, 2, 0.5);
             bd.insert_Manure(manure);
             _newProject form = OpenFromMainWindow();
-            string name = "Suelo " + Guid.NewGuid();
             Ui.Set(form, "metroTextBox1", name);
             Ui.Set(form, "metroTextBox2", "1200");
             Ui.Set(form, "metroTextBox8", "40");
             Ui.Set(form, "metroTextBox4", "60");
             Get<ComboBox>(form, "metroComboBox1").SelectedIndex = Get<ComboBox>(form, "metroComboBox1").Items.Count - 1;
+            return form;
+        }
+
+        [Fact]
+        public void SoilProjectIsSavedAsGreenhouseAndCropfor()
+        {
+            string name = "Suelo " + Guid.NewGuid();
+            _newProject form = FillSoilProject(name);
+            Assert.Equal("Almería", Get<ComboBox>(form, "metroComboBox2").Text);
 
             Assert.Equal(new[] { "El nuevo proyecto fue creado" }, Ui.Messages(() => Ui.Click(form, "metroTile1")));
 
@@ -161,6 +172,19 @@ namespace DSSApplication.Tests
             int substrate = Ui.Get<int>(project, "id_salinity");
             Assert.Equal(soil + 1, substrate);
             Assert.Equal(0.25, Convert.ToDouble(bd.load_salinity_where(substrate).Rows[0][2]));
+        }
+
+        [Fact]
+        public void NonNumericMineralNBecomesZeroWhenLeft()
+        {
+            _newProject form = OpenFromMainWindow();
+            Ui.Set(form, "metroTextBox2", "500");
+            Ui.Set(form, "metroTextBox4", "mucho");
+
+            typeof(Control).GetMethod("OnValidating", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(Get<Control>(form, "metroTextBox4"), new object[] { new System.ComponentModel.CancelEventArgs() });
+
+            Assert.Equal("0.00", Get<Control>(form, "metroTextBox4").Text);
         }
 
         private static T Get<T>(object form, string name) { return Ui.Get<T>(form, name); }
