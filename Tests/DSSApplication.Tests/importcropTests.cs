@@ -24,17 +24,25 @@ namespace DSSApplication.Tests
             return Application.OpenForms.OfType<importcrop>().Last();
         }
 
+        /// <summary>
+        /// What metroTile3_Click does with the chosen file once Excel is found on the machine: a
+        /// workbook whose column D holds the crop's name in row 2 and 100 + n in row n + 1.
+        /// </summary>
+        private static void LoadWorkbook(importcrop form, string name)
+        {
+            object[] sheet = Enumerable.Range(0, 27).Select(i => (object)(100 + i)).ToArray();
+            sheet[1] = name;
+            DataSet ods = (DataSet)typeof(importcrop).GetMethod("readClimateExcel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Xlsx.Write(sheet) });
+            typeof(importcrop).GetField("ods", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, ods);
+            Ui.Set(form, "metroTextBox1", ods.Tables[0].Rows[1][3].ToString());
+        }
+
         [Fact]
         public void CropReadFromAWorkbookIsSavedWithItsParameters()
         {
             string name = "Tomate " + Guid.NewGuid();
-            object[] sheet = Enumerable.Range(0, 27).Select(i => (object)(100 + i)).ToArray();
-            sheet[1] = name;
             importcrop form = OpenFromMainWindow();
-            // What metroTile3_Click does with the chosen file once Excel is found on the machine.
-            DataSet ods = (DataSet)typeof(importcrop).GetMethod("readClimateExcel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Xlsx.Write(sheet) });
-            typeof(importcrop).GetField("ods", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, ods);
-            Ui.Set(form, "metroTextBox1", ods.Tables[0].Rows[1][3].ToString());
+            LoadWorkbook(form, name);
 
             Assert.Empty(Ui.Messages(() => Ui.Click(form, "metroTile1")));
 
@@ -49,6 +57,25 @@ namespace DSSApplication.Tests
             Assert.Equal(125.0, parameters["nitrogencoefficienta"]);
             Assert.Equal(123.0, parameters["KcSlopeCorrection"]);
             Assert.False(form.Visible);
+        }
+
+        [Fact]
+        public void ParametersEnteredByHandMakeTheNextSaveTakeTheManualBranch()
+        {
+            importcrop crops = OpenFromMainWindow();
+            Ui.Click(crops, "metroTile4");
+            addcrop_parameters form = Application.OpenForms.OfType<addcrop_parameters>().Last();
+            Assert.Same(crops, form.frm);
+            Ui.Click(form, "metroTile1");
+            Assert.Equal(25, Ui.Get<DataTable>(crops, "odt_parameters").Columns.Count);
+            LoadWorkbook(crops, "Pimiento " + Guid.NewGuid());
+
+            Ui.Click(crops, "metroTile1");
+
+            DataRow parameters = bd.load_crop_parameters_where_crop((int)bd.load_dt_crop().Rows[0]["Id"]).Rows[0];
+            Assert.Equal(DBNull.Value, parameters["shapecoefficientperiod1"]);
+            Assert.Equal(112.0, parameters["shapecoefficientperiod2"]);
+            Assert.Equal(124.0, parameters["nitrogencoefficientb"]);
         }
 
         [Fact]
