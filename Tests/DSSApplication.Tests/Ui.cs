@@ -34,12 +34,12 @@ namespace DSSApplication.Tests
             Application.DoEvents();
         }
 
-        public static T Open<T>(Func<Form> opener = null) where T : Form
+        public static Form1 OpenMainWindow()
         {
-            Form form = (opener ?? (() => Activator.CreateInstance<T>()))();
-            if (!form.Visible) form.Show();
+            Form1 main = new Form1();
+            main.Show();
             Application.DoEvents();
-            return Application.OpenForms.OfType<T>().Last();
+            return main;
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace DSSApplication.Tests
 
         private static importcrop OpenFromMainWindow()
         {
-            Form1 main = Ui.Open<Form1>();
+            Form1 main = Ui.OpenMainWindow();
             Ui.Click(main, "metroTile3");
             return Application.OpenForms.OfType<importcrop>().Last();
         }

@@ -18,7 +18,7 @@ namespace DSSApplication.Tests
 
         private static loadProject OpenSelecting(string name)
         {
-            Form1 main = Ui.Open<Form1>();
+            Form1 main = Ui.OpenMainWindow();
             Ui.Click(main, "metroTile2");
             loadProject form = Application.OpenForms.OfType<loadProject>().Last();
             DataGridView grid = Ui.Get<DataGridView>(form, "metroGrid1");

@@ -18,7 +18,7 @@ namespace DSSApplication.Tests
 
         private static _newProject OpenFromMainWindow()
         {
-            Form1 main = Ui.Open<Form1>();
+            Form1 main = Ui.OpenMainWindow();
             Ui.Click(main, "metroTile1");
             _newProject form = Application.OpenForms.OfType<_newProject>().Last();
             Assert.Same(main, form._fr);
