@@ -297,7 +297,7 @@ namespace DLLDSSApplication
                 // A missing or unreadable workbook is ignored and the empty DataSet is kept.
                 // Tables[0] is read only when the regional ETo option is "Yes", and with no tables
                 // that read throws.
-                Eto_Almeria = readEToAlmeria(Application.StartupPath + "\\EToAlmeria.xlsx");
+                Eto_Almeria = readEToAlmeria(Path.Combine(Application.StartupPath, "EToAlmeria.xlsx"));
             }
             catch
             {
@@ -871,13 +871,24 @@ namespace DLLDSSApplication
                                         for (int i = 0; i <= Eto_Almeria.Tables[0].Rows.Count - 4; i++)
                                         {
                                             int eTODOY = Convert.ToInt16(Eto_Almeria.Tables[0].Rows[3 + i][1]);
-                                            // In the sowing branch the table value is used without
-                                            // the whitening scaling applied on the start day and
-                                            // in transplanting.
                                             if (eTODOY == DOY[n])
                                             {
-                                                ETo[valueCount] = Convert.ToDouble(Eto_Almeria.Tables[0].Rows[3 + i][4]);
-
+                                                bool bScheduleEto = false;
+                                                foreach (DictionaryEntry en1 in gh._whitening)
+                                                {
+                                                    white wh = (white)en1.Value;
+                                                    if ((wh.dateofapplication <= Day[valueCount]) && (wh.dateofremoval >= Day[valueCount]))
+                                                    {
+                                                        ETo[valueCount] = Convert.ToDouble(Eto_Almeria.Tables[0].Rows[3 + i][4]) * wh.transmissivity / 0.65;
+                                                        bScheduleEto = true;
+                                                        break;
+                                                    }
+                                                }
+                                                if (!bScheduleEto)
+                                                {
+                                                    ETo[valueCount] = Convert.ToDouble(Eto_Almeria.Tables[0].Rows[3 + i][4]);
+                                                    bScheduleEto = false;
+                                                }
                                             }
                                         }
                                     }

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace DLLDSSApplication.Tests
@@ -116,6 +118,29 @@ namespace DLLDSSApplication.Tests
             {
                 if (i >= 5 && i <= 7) Assert.True(whitened.ETo_[i] < clear.ETo_[i]);
                 else Assert.Equal(clear.ETo_[i], whitened.ETo_[i]);
+            }
+        }
+
+        [Fact]
+        public void RegionalEToOfASownCropIsScaledOnlyInsideTheWhitening()
+        {
+            greenhouse gh = Crop("Soil", 20);
+            gh._cropfor.plantingmethod = "Sowing";
+            gh._cropfor.EToAlmeria = "Yes";
+            gh._whitening.add(1, new white { dateofapplication = new DateTime(2026, 9, 13), dateofremoval = new DateTime(2026, 9, 15), transmissivity = 0.52f });
+            // Three heading rows, then the day of year in column B and ETo in column E.
+            int first = new DateTime(2026, 9, 1).DayOfYear;
+            object[][] sheet = Enumerable.Repeat(new object[0], 3).Concat(Enumerable.Range(first, 20).Select(doy => new object[] { null, doy, null, null, doy / 100.0 })).ToArray();
+            string path = DSSApplication.Tests.Xlsx.Write(Path.Combine(Application.StartupPath, "EToAlmeria.xlsx"), sheet);
+            vegsysmodel model;
+            try { Schedule(gh, out model); }
+            finally { File.Delete(path); }
+
+            // The crop emerges on day 10; days 12 to 14 are whitened.
+            for (int i = 10; i < 20; i++)
+            {
+                double table = (first + i) / 100.0;
+                Assert.Equal(i >= 12 && i <= 14 ? table * 0.52f / 0.65 : table, model.ETo_[i], 9);
             }
         }
 

@@ -6,7 +6,8 @@ using System.Text;
 namespace DSSApplication.Tests
 {
     /// <summary>
-    /// Writes a one-sheet .xlsx whose column D holds the given values, one row each.
+    /// Writes a one-sheet .xlsx with the given rows, each row's cells from column A on; a null
+    /// cell is left empty.
     /// </summary>
     static class Xlsx
     {
@@ -14,11 +15,10 @@ namespace DSSApplication.Tests
         const string Package = "http://schemas.openxmlformats.org/package/2006/relationships";
         const string Relations = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
 
-        public static string Write(params object[] columnD)
+        public static string Write(string path, params object[][] sheet)
         {
-            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xlsx");
-            string rows = string.Concat(columnD.Select((value, i) => "<row r=\"" + (i + 1) + "\"><c r=\"D" + (i + 1) + "\"" +
-                (value is string ? " t=\"inlineStr\"><is><t>" + value + "</t></is>" : "><v>" + value + "</v>") + "</c></row>"));
+            string rows = string.Concat(sheet.Select((cells, i) => "<row r=\"" + (i + 1) + "\">" + string.Concat(cells.Select((value, j) => value == null ? "" :
+                "<c r=\"" + (char)('A' + j) + (i + 1) + "\"" + (value is string ? " t=\"inlineStr\"><is><t>" + value + "</t></is>" : "><v>" + value + "</v>") + "</c>")) + "</row>"));
             using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
             {
                 Add(zip, "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"rels\" ContentType=\"application/vnd.openxmlformats-package.relationships+xml\"/><Default Extension=\"xml\" ContentType=\"application/xml\"/><Override PartName=\"/xl/workbook.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml\"/><Override PartName=\"/xl/worksheets/sheet1.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml\"/></Types>");
