@@ -6,13 +6,15 @@ using MetroFramework.Forms;
 namespace DSSApplication
 {
     /// <summary>
-    /// Main window: its tiles open a new project, the saved projects and the crop import.
+    /// Main window: its tiles open a new project, the saved projects, the crop import and the
+    /// manure form.
     /// </summary>
     public class Form1 : MetroForm
     {
         private MetroTile metroTile1;
         private MetroTile metroTile2;
         private MetroTile metroTile3;
+        private MetroTile metroTile4;
 
         public Form1()
         {
@@ -36,11 +38,17 @@ namespace DSSApplication
             new importcrop().Show();
         }
 
+        private void metroTile4_Click(object sender, EventArgs e)
+        {
+            new addmanureform().Show();
+        }
+
         private void InitializeComponent()
         {
             metroTile1 = new MetroTile();
             metroTile2 = new MetroTile();
             metroTile3 = new MetroTile();
+            metroTile4 = new MetroTile();
             SuspendLayout();
             metroTile1.Location = new Point(23, 70);
             metroTile1.Size = new Size(180, 100);
@@ -54,10 +62,15 @@ namespace DSSApplication
             metroTile3.Size = new Size(180, 100);
             metroTile3.Text = "Importar cultivo";
             metroTile3.Click += new EventHandler(metroTile3_Click);
-            ClientSize = new Size(606, 200);
+            metroTile4.Location = new Point(593, 70);
+            metroTile4.Size = new Size(180, 100);
+            metroTile4.Text = "Añadir estiércol";
+            metroTile4.Click += new EventHandler(metroTile4_Click);
+            ClientSize = new Size(796, 200);
             Controls.Add(metroTile1);
             Controls.Add(metroTile2);
             Controls.Add(metroTile3);
+            Controls.Add(metroTile4);
             Name = "Form1";
             Text = "DSS fertirrigación";
             ResumeLayout(false);

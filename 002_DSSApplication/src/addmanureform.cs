@@ -135,7 +135,7 @@ namespace DSSApplication
                         dr[12] = (float)Convert.ToDouble(metroTextBoxDensity.Text);
                         dt.Rows.Add(dr);
                         bd.insert_Manure(dt);
-                        ofr.load_combo_manure();
+                        ofr?.load_combo_manure();
                         System.Windows.Forms.Cursor.Current = Cursors.Default;
                         MetroFramework.MetroMessageBox.Show(this, "Los valores de (a,b) son (" + a.ToString("N2") + "," + b.ToString("N2") + "),  para el ajuste de %N = a*Día^b.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         this.Close();

@@ -28,9 +28,14 @@ namespace DSSApplication.Tests
             Get<Control>(form, name).Text = text;
         }
 
+        /// <summary>
+        /// Clicks a control that a user can see and use; a hidden or disabled one is refused.
+        /// </summary>
         public static void Click(object form, string name)
         {
-            typeof(Control).GetMethod("OnClick", Members).Invoke(Get<Control>(form, name), new object[] { EventArgs.Empty });
+            Control control = Get<Control>(form, name);
+            if (!control.Visible || !control.Enabled) throw new InvalidOperationException(name + " cannot be seen or used");
+            typeof(Control).GetMethod("OnClick", Members).Invoke(control, new object[] { EventArgs.Empty });
             Application.DoEvents();
         }
 

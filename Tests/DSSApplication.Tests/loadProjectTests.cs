@@ -31,8 +31,7 @@ namespace DSSApplication.Tests
         {
             string name = "Editar " + Guid.NewGuid();
             _newProject project = newProjectTests.FillSoilProject(name);
-            Ui.Click(project, "metroButton3");
-            importSalinity salinity = Application.OpenForms.OfType<importSalinity>().Last();
+            importSalinity salinity = newProjectTests.OpenSalinity(project);
             Ui.Set(salinity, "metroTextBox16", "1.5");
             Ui.Messages(() => Ui.Click(salinity, "metroTile1"));
             Ui.Get<DateTimePicker>(project, "metroDateTime3").Value = new DateTime(2026, 8, 3);
@@ -56,8 +55,7 @@ namespace DSSApplication.Tests
             Assert.Equal("0.45", Ui.Get<Control>(form, "metroTextBox18").Text);
             DataGridView whitening = Ui.Get<DataGridView>(form, "metroGrid1");
             Assert.Equal(new DateTime(2026, 9, 30), whitening.Rows.Cast<DataGridViewRow>().Single().Cells[3].Value);
-            Ui.Click(form, "metroButton3");
-            salinity = Application.OpenForms.OfType<importSalinity>().Last();
+            salinity = newProjectTests.OpenSalinity(form);
             Assert.True(Ui.Get<RadioButton>(salinity, "metroRadioButtonYes").Checked);
             Assert.Equal("1.5", Ui.Get<Control>(salinity, "metroTextBox16").Text);
         }
@@ -66,9 +64,7 @@ namespace DSSApplication.Tests
         public void SelectedProjectIsDeleted()
         {
             string name = "Borrar " + Guid.NewGuid();
-            DataTable cropfor = bd.load_dt_cropfor();
-            cropfor.Rows.Add(0, 1, 0, name, "Trasplante", new DateTime(2026, 9, 1), new DateTime(2027, 1, 1), 0, "Si");
-            bd.insert_cropfor(cropfor);
+            Ui.Messages(() => Ui.Click(newProjectTests.FillSoilProject(name), "metroTile1"));
             loadProject form = OpenSelecting(name);
 
             Ui.Click(form, "metroTile2");

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -26,14 +27,31 @@ namespace DSSApplication.Tests
         }
 
         /// <summary>
-        /// Opens a new project from the main window and fills a soil project with a new manure.
+        /// Adds a manure through the main window's tile (rates 30, 20, 10 and 5 %, dry matter 0.6,
+        /// N 2 %, density 0.5) and returns the messages that its save shows.
+        /// </summary>
+        private static List<string> AddManure(string source)
+        {
+            Ui.Click(Ui.OpenMainWindow(), "metroTile4");
+            addmanureform form = Application.OpenForms.OfType<addmanureform>().Last();
+            Ui.Set(form, "metroTextBoxName", source);
+            Ui.Set(form, "metroTextBoxTotalNContent", "2");
+            Ui.Set(form, "metroTextBoxDryMatter", "0.6");
+            Ui.Set(form, "metroTextBoxDensity", "0.5");
+            Ui.Set(form, "metroTextBoxYear1", "30");
+            Ui.Set(form, "metroTextBoxYear2", "20");
+            Ui.Set(form, "metroTextBoxYear3", "10");
+            Ui.Set(form, "metroTextBoxYear4", "5");
+            return Ui.Messages(() => Ui.Click(form, "metroTile1"));
+        }
+
+        /// <summary>
+        /// Adds a manure from the main window, then opens a new project and fills a soil project
+        /// that uses it.
         /// </summary>
         internal static _newProject FillSoilProject(string name)
         {
-            bbdd bd = new bbdd();
-            DataTable manure = bd.load_dt_manure();
-            manure.Rows.Add(0, 1, "Estiércol " + Guid.NewGuid(), 30, 20, 10, 5, 30, 0.1, 1, 0.4, 2, 0.5);
-            bd.insert_Manure(manure);
+            AddManure("Estiércol " + Guid.NewGuid());
             _newProject form = OpenFromMainWindow();
             Ui.Set(form, "metroTextBox1", name);
             Ui.Set(form, "metroTextBox2", "1200");
@@ -41,6 +59,16 @@ namespace DSSApplication.Tests
             Ui.Set(form, "metroTextBox4", "60");
             Get<ComboBox>(form, "metroComboBox1").SelectedIndex = Get<ComboBox>(form, "metroComboBox1").Items.Count - 1;
             return form;
+        }
+
+        /// <summary>
+        /// Opens the salinity form of a project through the handler of its button, which the
+        /// designer hides.
+        /// </summary>
+        internal static importSalinity OpenSalinity(_newProject project)
+        {
+            typeof(_newProject).GetMethod("metroButton3_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(project, new object[] { null, EventArgs.Empty });
+            return Application.OpenForms.OfType<importSalinity>().Last();
         }
 
         [Fact]
@@ -128,20 +156,9 @@ namespace DSSApplication.Tests
         [Fact]
         public void AddedManureIsSavedWithTheFitAndListedInTheProject()
         {
-            _newProject project = OpenFromMainWindow();
-            Ui.Click(project, "metroTile5");
-            addmanureform form = Application.OpenForms.OfType<addmanureform>().Last();
             string source = "Gallinaza " + Guid.NewGuid();
-            Ui.Set(form, "metroTextBoxName", source);
-            Ui.Set(form, "metroTextBoxTotalNContent", "2");
-            Ui.Set(form, "metroTextBoxDryMatter", "0.6");
-            Ui.Set(form, "metroTextBoxDensity", "0.5");
-            Ui.Set(form, "metroTextBoxYear1", "30");
-            Ui.Set(form, "metroTextBoxYear2", "20");
-            Ui.Set(form, "metroTextBoxYear3", "10");
-            Ui.Set(form, "metroTextBoxYear4", "5");
 
-            Assert.StartsWith("Los valores de (a,b)", Ui.Messages(() => Ui.Click(form, "metroTile1")).Single());
+            Assert.StartsWith("Los valores de (a,b)", AddManure(source).Single());
 
             // Cumulative N mineralized: 30, 30 + 70 * 0.2, then 10 % and 5 % of what is left.
             double[] days = { 365, 730, 1095, 1460 }, percent = { 30, 44, 49.6, 52.12 };
@@ -150,22 +167,20 @@ namespace DSSApplication.Tests
             Assert.Equal(source, manure[2]);
             Assert.Equal(Math.Pow(10, b), Convert.ToDouble(manure[7]), 4);
             Assert.Equal(m, Convert.ToDouble(manure[8]), 4);
-            Assert.Contains(Get<ComboBox>(project, "metroComboBox1").Items.Cast<DataRowView>(), r => (string)r["Source"] == source);
+            Assert.Contains(Get<ComboBox>(OpenFromMainWindow(), "metroComboBox1").Items.Cast<DataRowView>(), r => (string)r["Source"] == source);
         }
 
         [Fact]
         public void SalinityOfSoilAndOfSubstrateReachesTheProject()
         {
             _newProject project = OpenFromMainWindow();
-            Ui.Click(project, "metroButton3");
-            importSalinity form = Application.OpenForms.OfType<importSalinity>().Last();
+            importSalinity form = OpenSalinity(project);
             Ui.Set(form, "metroTextBox16", "1.5");
             Assert.Equal(new[] { "La salinidad ha sido creada" }, Ui.Messages(() => Ui.Click(form, "metroTile1")));
             int soil = Ui.Get<int>(project, "id_salinity");
             Assert.Equal(1.5, Convert.ToDouble(bd.load_salinity_where(soil).Rows[0][3]));
 
-            Ui.Click(project, "metroButton3");
-            form = Application.OpenForms.OfType<importSalinity>().Last();
+            form = OpenSalinity(project);
             Get<RadioButton>(form, "metroRadioButtonSubstrateCrop").Checked = true;
             Ui.Set(form, "metroTextBox19", "0.25");
             Assert.Equal(new[] { "La salinidad ha sido creada" }, Ui.Messages(() => Ui.Click(form, "metroTile1")));
