@@ -29,12 +29,14 @@ namespace DSSApplication
             bd = new bbdd();
             odt = bd.load_dt_crop_parameters();
             odt.Clear();
+            odt.Rows.Add(odt.NewRow());
             metroGrid1.DataSource = odt;
         }
 
         private void metroTile1_Click(object sender, EventArgs e)
         {
             metroGrid1.EndEdit();
+            BindingContext[odt].EndCurrentEdit();
             frm.Get_parameters(odt);
             Close();
         }
@@ -46,6 +48,7 @@ namespace DSSApplication
             SuspendLayout();
             metroGrid1.Location = new Point(23, 70);
             metroGrid1.Size = new Size(700, 200);
+            metroGrid1.AllowUserToAddRows = false;
             metroTile1.Location = new Point(740, 70);
             metroTile1.Size = new Size(100, 80);
             metroTile1.Text = "Guardar";

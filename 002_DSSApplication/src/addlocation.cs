@@ -67,24 +67,24 @@ namespace DSSApplication
             metroTextBox4 = new MetroTextBox();
             metroTile1 = new MetroTile();
             SuspendLayout();
-            metroTextBox1.Location = new Point(23, 70);
             metroTextBox1.PromptText = "Lugar";
-            metroTextBox2.Location = new Point(23, 105);
             metroTextBox2.PromptText = "Latitud (36º50'N)";
-            metroTextBox3.Location = new Point(23, 140);
             metroTextBox3.PromptText = "Longitud (2º24'W)";
-            metroTextBox4.Location = new Point(23, 175);
             metroTextBox4.PromptText = "Altitud (m)";
-            foreach (MetroTextBox box in new[] { metroTextBox1, metroTextBox2, metroTextBox3, metroTextBox4 })
+            string[] labels = { "Lugar:", "Latitud:", "Longitud:", "Altitud (m):" };
+            MetroTextBox[] boxes = { metroTextBox1, metroTextBox2, metroTextBox3, metroTextBox4 };
+            for (int i = 0; i < boxes.Length; i++)
             {
-                box.Size = new Size(200, 30);
-                Controls.Add(box);
+                Controls.Add(new MetroLabel { Text = labels[i], AutoSize = true, Location = new Point(23, 65 + 55 * i) });
+                boxes[i].Location = new Point(23, 87 + 55 * i);
+                boxes[i].Size = new Size(200, 30);
+                Controls.Add(boxes[i]);
             }
-            metroTile1.Location = new Point(240, 70);
+            metroTile1.Location = new Point(240, 87);
             metroTile1.Size = new Size(100, 80);
             metroTile1.Text = "Guardar";
             metroTile1.Click += new EventHandler(metroTile1_Click);
-            ClientSize = new Size(360, 230);
+            ClientSize = new Size(360, 300);
             Controls.Add(metroTile1);
             Name = "addlocation";
             Text = "Añadir localización";

@@ -141,9 +141,6 @@ namespace DSSApplication
                 // inserted row, because they need the new crop's id.
                 if (bd.insert_Crop(dataTable2) == 1)
                 {
-                    // In both branches the parameter row is built from the imported sheet, so ods
-                    // must be loaded before saving even when parameters were entered by hand; the
-                    // copied odt_parameters is not read here.
                     if (!bl_manual_crop)
                     {
                         dataTable2.Clear();
@@ -174,15 +171,13 @@ namespace DSSApplication
                         dataRow[15] = bd.check_dbnull_double(ods.Tables[0].Rows[16][3].ToString());
                         dataRow[16] = bd.check_dbnull_double(ods.Tables[0].Rows[17][3].ToString());
                         dataRow[17] = bd.check_dbnull_double(ods.Tables[0].Rows[18][3].ToString());
-                        // Both branches store 0, so field 18 is 0 whatever the sheet holds in row
-                        // 19.
                         if (ods.Tables[0].Rows[19][3] == DBNull.Value)
                         {
                             dataRow[18] = 0;
                         }
                         else
                         {
-                            dataRow[18] = 0;
+                            dataRow[18] = bd.check_dbnull_double(ods.Tables[0].Rows[19][3].ToString());
                         }
 
                         dataRow[19] = bd.check_dbnull_double(ods.Tables[0].Rows[20][3].ToString());
@@ -209,30 +204,10 @@ namespace DSSApplication
                         dataRow = dataTable.NewRow();
                         dataRow[1] = num;
                         dataRow[2] = PK_location;
-                        dataRow[3] = bd.check_dbnull_double(ods.Tables[0].Rows[6][3].ToString());
-                        dataRow[4] = bd.check_dbnull_double(ods.Tables[0].Rows[8][3].ToString());
-                        dataRow[5] = bd.check_dbnull_double(ods.Tables[0].Rows[9][3].ToString());
-                        dataRow[6] = DBNull.Value;
-                        dataRow[7] = bd.check_dbnull_double(ods.Tables[0].Rows[10][3].ToString());
-                        dataRow[8] = bd.check_dbnull_double(ods.Tables[0].Rows[11][3].ToString());
-                        dataRow[9] = DBNull.Value;
-                        dataRow[10] = DBNull.Value;
-                        // This branch maps the sheet differently from the import branch: row 12
-                        // goes to field 12 instead of 11, fields 18 and 21 are null, and rows 23
-                        // and 24 fill fields 22 and 23.
-                        dataRow[11] = DBNull.Value;
-                        dataRow[12] = bd.check_dbnull_double(ods.Tables[0].Rows[12][3].ToString());
-                        dataRow[13] = DBNull.Value;
-                        dataRow[14] = bd.check_dbnull_double(ods.Tables[0].Rows[15][3].ToString());
-                        dataRow[15] = bd.check_dbnull_double(ods.Tables[0].Rows[16][3].ToString());
-                        dataRow[16] = bd.check_dbnull_double(ods.Tables[0].Rows[17][3].ToString());
-                        dataRow[17] = bd.check_dbnull_double(ods.Tables[0].Rows[18][3].ToString());
-                        dataRow[18] = DBNull.Value;
-                        dataRow[19] = bd.check_dbnull_double(ods.Tables[0].Rows[20][3].ToString());
-                        dataRow[20] = bd.check_dbnull_double(ods.Tables[0].Rows[21][3].ToString());
-                        dataRow[21] = DBNull.Value;
-                        dataRow[22] = bd.check_dbnull_double(ods.Tables[0].Rows[23][3].ToString());
-                        dataRow[23] = bd.check_dbnull_double(ods.Tables[0].Rows[24][3].ToString());
+                        for (int i = 3; i < dataTable.Columns.Count; i++)
+                        {
+                            dataRow[i] = odt_parameters.Rows[0][i];
+                        }
                         dataTable.Rows.Add(dataRow);
                         if (bd.insert_Crop_Parameters(dataTable) != 1)
                         {

@@ -54,7 +54,7 @@ namespace DSSApplication.Tests
             Assert.Equal(106.0, parameters["basetemperature"]);
             Assert.Equal(DBNull.Value, parameters["fractionofinterceptedparatmaturity"]);
             Assert.Equal(118.0, parameters["thermaltimesenescenceperiod"]);
-            Assert.Equal(0.0, parameters["CTTendofgrowth"]);
+            Assert.Equal(119.0, parameters["CTTendofgrowth"]);
             Assert.Equal(125.0, parameters["nitrogencoefficienta"]);
             Assert.Equal(123.0, parameters["KcSlopeCorrection"]);
             Assert.False(form.Visible);
@@ -64,19 +64,25 @@ namespace DSSApplication.Tests
         public void ParametersEnteredByHandMakeTheNextSaveTakeTheManualBranch()
         {
             importcrop crops = OpenFromMainWindow();
+            Ui.Set(crops, "metroTextBox1", "Pimiento " + Guid.NewGuid());
             Ui.Click(crops, "metroTile4");
             addcrop_parameters form = Application.OpenForms.OfType<addcrop_parameters>().Last();
-            Assert.Same(crops, form.frm);
+            DataGridView grid = Ui.Get<DataGridView>(form, "metroGrid1");
+            var typed = new[] { ("basetemperature", 9.5), ("rue1", 4.2), ("kcmax", 1.15), ("nitrogencoefficientb", -0.3) };
+            foreach (var (column, value) in typed)
+            {
+                grid.CurrentCell = grid.Rows[0].Cells[column];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = value.ToString();
+            }
             Ui.Click(form, "metroTile1");
-            Assert.Equal(25, Ui.Get<DataTable>(crops, "odt_parameters").Columns.Count);
-            LoadWorkbook(crops, "Pimiento " + Guid.NewGuid());
 
-            Ui.Click(crops, "metroTile1");
+            Assert.Empty(Ui.Messages(() => Ui.Click(crops, "metroTile1")));
 
-            DataRow parameters = bd.load_crop_parameters_where_crop((int)bd.load_dt_crop().Rows[0]["Id"]).Rows[0];
-            Assert.Equal(DBNull.Value, parameters["shapecoefficientperiod1"]);
-            Assert.Equal(112.0, parameters["shapecoefficientperiod2"]);
-            Assert.Equal(124.0, parameters["nitrogencoefficientb"]);
+            DataRow parameters = bd.load_crop_parameters_where_crop((int)bd.load_dt_crop().Rows[0]["Id"]).Rows.Cast<DataRow>().Single();
+            foreach (var (column, value) in typed) Assert.Equal(value, parameters[column]);
+            Assert.Equal(DBNull.Value, parameters["rue2"]);
+            Assert.False(crops.Visible);
         }
 
         [Fact]
