@@ -195,10 +195,8 @@ namespace DLLDSSApplication
                             cnn.Open(); 
                             // SCOPE_IDENTITY() returns the Id created by this INSERT in this
                             // batch, so rows inserted by other sessions at the same moment are not
-                            // picked up. The value is narrowed to Int16, so an identity above
-                            // 32767 throws OverflowException here. That lands in the inner catch
-                            // and leaves id at 0, even though the row was written.
-                            id = Convert.ToInt16(command.ExecuteScalar()); 
+                            // picked up.
+                            id = Convert.ToInt32(command.ExecuteScalar()); 
                             cnn.Close();
                         }
                     }

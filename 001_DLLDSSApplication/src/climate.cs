@@ -18,7 +18,7 @@ namespace DLLDSSApplication
         /// Reading a key that is not present returns null rather than throwing, so callers must
         /// check the result before using it.
         /// </summary>
-        public clima this[string key]
+        public clima this[int key]
         {
             get
             {

@@ -36,7 +36,7 @@ namespace DLLDSSApplication
 		/// Daily share of the manure's organic N that mineralizes. a * day^b is a cumulative
 		/// percentage, so the gap between day and day - 1 is that day's part, and dividing by 100
 		/// turns it into a fraction. With a = 2, b = 0.5 and day 4: 2*2 - 2*1.732 = 0.536 %, which
-		/// returns 0.00536. Day 1 returns a/100 directly. A negative day, meaning before the manure
+		/// returns 0.00536. Day 1 returns a/100 directly. A day below 1, meaning before the manure
 		/// was applied, returns 0.
 		/// </summary>
 		double dailyDecay(double a, double b, int day)
@@ -48,7 +48,7 @@ namespace DLLDSSApplication
 			{
 				fraction = a * Pow(day, b) - (a * Pow((day - 1), b));
 			}
-			if (day < 0)
+			if (day < 1)
 				fraction = 0;
 
 			fraction /= 100;
@@ -331,10 +331,15 @@ namespace DLLDSSApplication
 							NetdailyFertilizerReq[i] = 0;
 						else
 							NetdailyFertilizerReq[i] = Abs(NegativbDailyNNeeded[i] - dailyNuptake[i]);
-						if ((DailyEntriesNet[i] - dailyNuptake[i]) > 0)
-							NetdailyFertilizerReq[i] = 0;
-						else	
-							NetdailyFertilizerReq[i] = Abs(DailyEntriesNet[i] - dailyNuptake[i]);
+						// The need above counts a surplus carried from the previous day; without one,
+						// today's net entries alone set it.
+						if (DailyNNeeded[i - 1] <= 0)
+						{
+							if ((DailyEntriesNet[i] - dailyNuptake[i]) > 0)
+								NetdailyFertilizerReq[i] = 0;
+							else	
+								NetdailyFertilizerReq[i] = Abs(DailyEntriesNet[i] - dailyNuptake[i]);
+						}
 						// Only 70 % of the applied N is taken up, so a net need of 7 kg N/ha
 						// becomes 10 kg N/ha gross.
 						GrossdailyFertilizerReq[i] = NetdailyFertilizerReq[i] / FractionAppliedNtakeCrop;

@@ -13,13 +13,14 @@ namespace DLLDSSApplication
         {
             ob.Opacity = 0;
             // Steps of 0.1 with 15 ms pauses take roughly 150 ms; floating-point accumulation may
-            // stop just short of exactly 1.0, so 1.0 may never be set here.
+            // stop just short of exactly 1.0, so full opacity is set after the loop.
             for (double b = 0.0; b <= 1.0; b += 0.1)
             {
                 ob.Opacity = b;
                 ob.Refresh();
                 Thread.Sleep(15);
             }
+            ob.Opacity = 1;
         }
         
         public void fadeout(Form ob)

@@ -95,17 +95,20 @@ namespace DLLDSSApplication
 
         /// <summary>
         /// Reads an .xlsx workbook through the Open XML reader. Each worksheet becomes a DataTable,
-        /// and only the first is used later. Exceptions from opening or parsing reach the caller.
+        /// and only the first is used later. Exceptions from opening or parsing reach the caller,
+        /// and the file is closed either way.
         /// </summary>
         private DataSet readEToAlmeria(String st)
         {
-            FileStream stream = File.Open(st,
+            using (FileStream stream = File.Open(st,
                                           FileMode.Open,
-                                          FileAccess.Read);
-            var reader = ExcelReaderFactory.CreateOpenXmlReader(stream);
-            var result = reader.AsDataSet();
-            IList<String> names = this.GetTablenames(result.Tables);
-            return result;
+                                          FileAccess.Read))
+            using (var reader = ExcelReaderFactory.CreateOpenXmlReader(stream))
+            {
+                var result = reader.AsDataSet();
+                IList<String> names = this.GetTablenames(result.Tables);
+                return result;
+            }
         }
         private IList<String> GetTablenames(DataTableCollection tables)
         {

@@ -18,11 +18,12 @@ namespace DLLDSSApplication.Tests
             string place = "Place " + Guid.NewGuid();
             DataTable odt = bd.load_location();
             odt.Rows.Add(0, place, "37º10'N", "3º35'W", 680);
+            DSSApplication.Tests.Identity.PastInt16("Location");
 
             int id = bd.insert_location(odt);
 
             DataTable found = bd.load_location_where_place(place);
-            Assert.True(id > 0);
+            Assert.True(id > short.MaxValue);
             Assert.Equal(id, (int)found.Rows[0]["Id"]);
             Assert.Equal("37º10'N", found.Rows[0]["Latitude"]);
             Assert.Equal(0, bd.insert_location(odt));

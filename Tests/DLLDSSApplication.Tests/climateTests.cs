@@ -14,6 +14,7 @@ namespace DLLDSSApplication.Tests
             Assert.False(days.add(10, new clima { DOY = 10, Tmax = 30 }));
 
             Assert.Equal(20f, days.Values.Cast<clima>().Single().Tmax);
+            Assert.Equal(20f, days[10].Tmax);
         }
     }
 }

@@ -70,6 +70,9 @@ namespace DLLDSSApplication.Tests
                 Assert.Equal(gross, schedule.GrossIrrationReq_[i], 9);
                 Assert.Equal(gross * 60 / (3 * 2), schedule.DailyTimeIrrigation_[i], 9);
                 Assert.Equal(schedule.NetdailyFertilizerReq_[i] / 0.7, schedule.GrossdailyFertilizerReq_[i], 9);
+                // A surplus of the previous day adds to today's net entries.
+                double entries = schedule.DailyEntriesNet_[i] + Math.Max(schedule.DailyNNeeded_[i - 1], 0);
+                Assert.Equal(Math.Max(model.dailyNuptake_[i] - entries, 0), schedule.NetdailyFertilizerReq_[i], 9);
             }
             Assert.Equal(schedule.GrossIrrationReq_.Sum(), schedule.WeeklyIrrigationReq_.Sum(), 6);
             Assert.True(schedule.GrossdailyFertilizerReq_.Sum() > 0);
@@ -133,7 +136,8 @@ namespace DLLDSSApplication.Tests
             object[][] sheet = Enumerable.Repeat(new object[0], 3).Concat(Enumerable.Range(first, 20).Select(doy => new object[] { null, doy, null, null, doy / 100.0 })).ToArray();
             string path = DSSApplication.Tests.Xlsx.Write(Path.Combine(Application.StartupPath, "EToAlmeria.xlsx"), sheet);
             vegsysmodel model;
-            try { Schedule(gh, out model); }
+            // The second run reads the workbook again, so the first must have closed it.
+            try { Schedule(gh, out model); Schedule(gh, out model); }
             finally { File.Delete(path); }
 
             // The crop emerges on day 10; days 12 to 14 are whitened.
@@ -167,6 +171,20 @@ namespace DLLDSSApplication.Tests
 
             Assert.Equal(0.2, schedule.LF_, 6);
             Assert.Equal(model.ETc_[15] / (0.9f * 0.8f), schedule.GrossIrrationReq_[15], 6);
+        }
+
+        [Fact]
+        public void ManureSpreadAfterPlantingMineralizesNothingBeforeItsDay()
+        {
+            greenhouse gh = Crop("Soil", 30);
+            gh.dateofmostrecentmanure = gh._cropfor.transplatinsowingdate.AddDays(3);
+
+            dsscomponent schedule = Schedule(gh, out vegsysmodel model);
+
+            // Crop day 1 gives the decay its day 0, crop day 2 its day 1.
+            Assert.Equal(0, schedule.MineralizedNfromManure_[1]);
+            Assert.True(schedule.MineralizedNfromManure_[2] > 0);
+            Assert.All(schedule.WeeklyFertilizerReq_, week => Assert.False(double.IsNaN(week)));
         }
 
         [Fact]
