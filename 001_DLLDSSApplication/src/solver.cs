@@ -50,6 +50,16 @@ namespace DLLDSSApplication
         }
 
         /// <summary>
+        /// Returns the typed text with each dot made the current culture's decimal separator, so
+        /// that a dot reads as the decimal point under a comma-decimal culture too: "1200.5" and
+        /// "1200,5" both give 1200.5 there.
+        /// </summary>
+        public static string DecimalPoint(string text)
+        {
+            return text.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+        }
+
+        /// <summary>
         /// Boolean counts as numeric, while DateTime never does.
         /// </summary>
         public static bool IsNumeric(object Expression)

@@ -339,11 +339,11 @@ namespace DSSApplication
                     if (metroRadioButton2.Checked && metroTextBox5.Text != "")
                     {
                         //añadir salinidad en la base de datos
-                        odt = bd.load_dt_salinity();
+                        DataTable odt_newsalinity = bd.load_dt_salinity();
                         // A salinity row is added only for substrate with a drainage fraction. Its
                         // id, read back after the insert, becomes id_salinity for the greenhouse
                         // row.
-                        DataRow dr_salinity = odt.NewRow();
+                        DataRow dr_salinity = odt_newsalinity.NewRow();
                         // The name column gets a random number from 100 to 9,999,999 as text.
                         // Nothing here checks it against existing names.
                         int random = new Random().Next(100, 10000000);
@@ -352,18 +352,18 @@ namespace DSSApplication
                         // The drainage fraction is kept below 1. A value of 1 or more is stored as
                         // 0.99 (1.2 gives 0.99); smaller values are stored as typed (0.3 stays
                         // 0.3). Non-numeric text throws into the outer catch.
-                        if (Convert.ToDouble(metroTextBox5.Text) >= 1.00)
+                        if (Convert.ToDouble(solver.DecimalPoint(metroTextBox5.Text)) >= 1.00)
                         {
                             dr_salinity[2] = 0.99;
                         }
                         else
                         {
-                            dr_salinity[2] = Convert.ToDouble(metroTextBox5.Text);
+                            dr_salinity[2] = Convert.ToDouble(solver.DecimalPoint(metroTextBox5.Text));
 
                         }
 
-                        odt.Rows.Add(dr_salinity);
-                        if (bd.insert_salinity(odt) == 1)
+                        odt_newsalinity.Rows.Add(dr_salinity);
+                        if (bd.insert_salinity(odt_newsalinity) == 1)
                         {
 
                             DataTable odt_rsalinity = new DataTable();
@@ -371,13 +371,13 @@ namespace DSSApplication
 
                             try
                             {
-                                // Convert.ToInt16 throws for ids above 32,767, and Rows[0] throws
-                                // on an empty result. Both fall to the catch and use 1.
-                                id_salinity = Convert.ToInt16(odt_rsalinity.Rows[0][0]);
+                                // Rows[0] throws on an empty result. The catch passes that on to
+                                // the outer one, so no other salinity record is linked.
+                                id_salinity = Convert.ToInt32(odt_rsalinity.Rows[0][0]);
                             }
                             catch
                             {
-                                id_salinity = 1;
+                                throw;
                             }
 
                             //pasamos el idsalinity achiva porque si existe yo lo paso si no 1, para actualizarlo desde el data_base.cs 
@@ -414,7 +414,7 @@ namespace DSSApplication
                             }
                             else
                             {
-                                coeficientecultivosuelosustrato = Convert.ToDouble(metroTextBox3.Text);
+                                coeficientecultivosuelosustrato = Convert.ToDouble(solver.DecimalPoint(metroTextBox3.Text));
                             }
 
                             //obtener el coeficiente del cutivo si es mediante click en el checkbox
@@ -442,10 +442,10 @@ namespace DSSApplication
                                     odt_greenhouse = bd.load_greenhouse();
                                     DataRow dr = odt_greenhouse.NewRow();
                                     dr[1] = metroTextBox1.Text.ToString();
-                                    // Convert.ToDecimal parses with the current culture. Leaving
+                                    // A dot is the decimal point whatever the culture. Leaving
                                     // the size box already turns non-numeric text into "0.00", so
                                     // a size of 0 can be saved.
-                                    decimal n1 = Convert.ToDecimal(metroTextBox2.Text);
+                                    decimal n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox2.Text));
                                     dr[2] = n1;
 
                                     //tipo de medio de cultivo
@@ -548,7 +548,7 @@ namespace DSSApplication
                                             // unchecked; otherwise 0.0 is stored. editar_proyecto
                                             // reads a stored value printing as "0" back as
                                             // unknown.
-                                            n1 = Convert.ToDecimal(metroTextBox4.Text);
+                                            n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox4.Text));
                                             dr_cropfor[7] = n1;
                                         }
                                         else
@@ -635,7 +635,7 @@ namespace DSSApplication
                                     odt_greenhouse = bd.load_greenhouse();
                                     DataRow dr = odt_greenhouse.NewRow();
                                     dr[1] = metroTextBox1.Text.ToString();
-                                    decimal n1 = Convert.ToDecimal(metroTextBox2.Text);
+                                    decimal n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox2.Text));
                                     dr[2] = n1;
 
                                     //tipo de medio de cultivo
@@ -725,7 +725,7 @@ namespace DSSApplication
                                         //si el medio de cultivo esta marcado en desconocido y no se rellena el campo nmineral
                                         if (metroCheckBox1.Checked == false)
                                         {
-                                            n1 = Convert.ToDecimal(metroTextBox4.Text);
+                                            n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox4.Text));
                                             dr_cropfor[7] = n1;
                                         }
                                         else
@@ -786,7 +786,7 @@ namespace DSSApplication
                     }
                     else
                     {
-                        coeficientecultivosuelosustrato = Convert.ToDouble(metroTextBox3.Text);
+                        coeficientecultivosuelosustrato = Convert.ToDouble(solver.DecimalPoint(metroTextBox3.Text));
                     }
 
                     //obtener el coeficiente del cutivo si es mediante click en el checkbox
@@ -815,7 +815,7 @@ namespace DSSApplication
                             odt_greenhouse = bd.load_greenhouse();
                             DataRow dr = odt_greenhouse.NewRow();
                             dr[1] = metroTextBox1.Text.ToString();
-                            decimal n1 = Convert.ToDecimal(metroTextBox2.Text);
+                            decimal n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox2.Text));
                             dr[2] = n1;
 
                             //tipo de medio de cultivo
@@ -854,7 +854,7 @@ namespace DSSApplication
                             }
                             else
                             {
-                                n1 = Convert.ToDecimal(metroTextBox8.Text);
+                                n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox8.Text));
                                 dr[12] = n1;
                             }
                             dr[8] = id_manure;
@@ -914,7 +914,7 @@ namespace DSSApplication
                                 //si el medio de cultivo esta marcado en desconocido y no se rellena el campo nmineral
                                 if (metroCheckBox1.Checked == false)
                                 {
-                                    n1 = Convert.ToDecimal(metroTextBox4.Text);
+                                    n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox4.Text));
                                     dr_cropfor[7] = n1;
                                 }
                                 else
@@ -994,7 +994,7 @@ namespace DSSApplication
                             odt_greenhouse = bd.load_greenhouse();
                             DataRow dr = odt_greenhouse.NewRow();
                             dr[1] = metroTextBox1.Text.ToString();
-                            decimal n1 = Convert.ToDecimal(metroTextBox2.Text);
+                            decimal n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox2.Text));
                             dr[2] = n1;
 
                             //tipo de medio de cultivo
@@ -1033,7 +1033,7 @@ namespace DSSApplication
                             }
                             else
                             {
-                                n1 = Convert.ToDecimal(metroTextBox8.Text);
+                                n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox8.Text));
                                 dr[12] = n1;
                             }
                             dr[8] = id_manure;
@@ -1093,7 +1093,7 @@ namespace DSSApplication
                                 //si el medio de cultivo esta marcado en desconocido y no se rellena el campo nmineral
                                 if (metroCheckBox1.Checked == false)
                                 {
-                                    n1 = Convert.ToDecimal(metroTextBox4.Text);
+                                    n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox4.Text));
                                     dr_cropfor[7] = n1;
                                 }
                                 else
@@ -1513,6 +1513,7 @@ namespace DSSApplication
             metroComboBox2.DataSource = odt_clilimaa;
             load_climate();
             metroComboBox2.DisplayMember = "Place";
+            metroComboBox2.SelectedIndex = metroComboBox2.FindStringExact(nom_clima);
 
             //volumen del estiercol
             DataTable odt_estiercol = new DataTable();
@@ -1533,6 +1534,7 @@ namespace DSSApplication
                     metroComboBox1.DataSource = odt_est;
                     load_combo_manure();
                     metroComboBox1.DisplayMember = "Source";
+                    metroComboBox1.SelectedIndex = metroComboBox1.FindStringExact(nom_est);
                 }
             }
 

@@ -47,7 +47,7 @@ namespace DSSApplication
             {
                 if (solver.IsNumeric(metroTextBoxYear1.Text))
                 {
-                    year1 = Convert.ToDouble(metroTextBoxYear1.Text);
+                    year1 = Convert.ToDouble(solver.DecimalPoint(metroTextBoxYear1.Text));
                     if (solver.IsNumeric(metroTextBoxYear2.Text))
                     {
                         // Year 2 mineralises the given percentage of what is left after year 1,
@@ -55,7 +55,7 @@ namespace DSSApplication
                         // example, rates 30, 20 and 10 give 30, 30 + 70*0.2 = 44, then 44 + 56*0.1
                         // = 49.6.
                         double suma = 100-year1;
-                         suma = suma * Convert.ToDouble(metroTextBoxYear2.Text) / 100;
+                         suma = suma * Convert.ToDouble(solver.DecimalPoint(metroTextBoxYear2.Text)) / 100;
                          
                         year2 = year1 + suma;
                         // The remainder is taken from the cumulative value, so each later rate
@@ -63,12 +63,12 @@ namespace DSSApplication
                         suma = 100 - year2;
                         if (solver.IsNumeric(metroTextBoxYear3.Text))
                         {
-                            double suma1 = suma * Convert.ToDouble(metroTextBoxYear3.Text) / 100;
+                            double suma1 = suma * Convert.ToDouble(solver.DecimalPoint(metroTextBoxYear3.Text)) / 100;
                             year3 = year2 + suma1;
                             suma1 = 100 - year3;
                             if (solver.IsNumeric(metroTextBoxYear4.Text))
                             {
-                                double suma2 = suma1 * Convert.ToDouble(metroTextBoxYear4.Text) / 100;
+                                double suma2 = suma1 * Convert.ToDouble(solver.DecimalPoint(metroTextBoxYear4.Text)) / 100;
                                 year4 = year3 + suma2;
                                 // Only set once all four rate fields parse, so a single
                                 // non-numeric field skips the fit and save without any message.
@@ -96,13 +96,17 @@ namespace DSSApplication
                         point10.X = (float)(Math.Log10((1460)));
 
                         // Each cumulative value must be above zero for its base-10 logarithm to be
-                        // finite before it goes into the fit.
+                        // finite before it goes into the fit; otherwise a and b are not finite and
+                        // the save is refused below.
                         point11.Y = (float)(Math.Log10(Convert.ToDouble(year1)));
                         point12.Y = (float)(Math.Log10(Convert.ToDouble(year2)));
                         point13.Y = (float)(Math.Log10(Convert.ToDouble(year3)));
                         point10.Y = (float)(Math.Log10(Convert.ToDouble(year4)));
 
 
+                        // The fit takes this attempt's four points only, not those of an earlier
+                        // attempt that failed.
+                        Points.Clear();
                         Points.Add(point11);
                         Points.Add(point12);
                         Points.Add(point13);
@@ -118,23 +122,26 @@ namespace DSSApplication
                         DataRow dr;
                         float a = (float)Math.Pow(10,BestB);
                         float b = (float)BestM;
+                        if (float.IsNaN(a) || float.IsInfinity(a) || float.IsNaN(b) || float.IsInfinity(b))
+                            throw new ArithmeticException();
                         dr = dt.NewRow();
                         dr[1] = 1;
                         dr[2] = metroTextBoxName.Text;
                         // The row stores the rates as typed; the cumulative values are used only
                         // for the fit.
-                        dr[3] = (float)Convert.ToDouble(metroTextBoxYear1.Text);
-                        dr[4] = (float)Convert.ToDouble(metroTextBoxYear2.Text);
-                        dr[5] = (float)Convert.ToDouble(metroTextBoxYear3.Text);
-                        dr[6] = (float)Convert.ToDouble(metroTextBoxYear4.Text);
+                        dr[3] = (float)Convert.ToDouble(solver.DecimalPoint(metroTextBoxYear1.Text));
+                        dr[4] = (float)Convert.ToDouble(solver.DecimalPoint(metroTextBoxYear2.Text));
+                        dr[5] = (float)Convert.ToDouble(solver.DecimalPoint(metroTextBoxYear3.Text));
+                        dr[6] = (float)Convert.ToDouble(solver.DecimalPoint(metroTextBoxYear4.Text));
                         dr[7] = a;
                         dr[8] = b;
                         dr[9] = 1;
-                        dr[10] = (float)Convert.ToDouble(metroTextBoxDryMatter.Text);
-                        dr[11] = (float)Convert.ToDouble(metroTextBoxTotalNContent.Text);
-                        dr[12] = (float)Convert.ToDouble(metroTextBoxDensity.Text);
+                        dr[10] = (float)Convert.ToDouble(solver.DecimalPoint(metroTextBoxDryMatter.Text));
+                        dr[11] = (float)Convert.ToDouble(solver.DecimalPoint(metroTextBoxTotalNContent.Text));
+                        dr[12] = (float)Convert.ToDouble(solver.DecimalPoint(metroTextBoxDensity.Text));
                         dt.Rows.Add(dr);
-                        bd.insert_Manure(dt);
+                        if (bd.insert_Manure(dt) != 1)
+                            throw new DataException();
                         ofr?.load_combo_manure();
                         System.Windows.Forms.Cursor.Current = Cursors.Default;
                         MetroFramework.MetroMessageBox.Show(this, "Los valores de (a,b) son (" + a.ToString("N2") + "," + b.ToString("N2") + "),  para el ajuste de %N = a*Día^b.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -143,6 +150,7 @@ namespace DSSApplication
                     catch
                     {
                         System.Windows.Forms.Cursor.Current = Cursors.Default;
+                        MetroFramework.MetroMessageBox.Show(this, "Verifica el campo e intentelo de nuevo o hay algo mal con la base de datos", "MetroMessagebox", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }

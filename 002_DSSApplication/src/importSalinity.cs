@@ -75,11 +75,11 @@ namespace DSSApplication
                         // 3.
                         if (metroRadioButtonSubstrateCrop.Checked)
                         {
-                            dr[2] = Convert.ToDouble(metroTextBox19.Text);
+                            dr[2] = Convert.ToDouble(DLLDSSApplication.solver.DecimalPoint(metroTextBox19.Text));
                         }
                         else
                         {
-                            dr[3] = Convert.ToDouble(metroTextBox16.Text);
+                            dr[3] = Convert.ToDouble(DLLDSSApplication.solver.DecimalPoint(metroTextBox16.Text));
                         }
 
                         odt.Rows.Add(dr);
@@ -95,14 +95,14 @@ namespace DSSApplication
 
                             try
                             {
-                                // Convert.ToInt16 throws above 32767, and an empty result throws
-                                // on Rows[0]. Either way the catch passes id 1 to the project
+                                // An empty result throws on Rows[0]. The catch passes that on to
+                                // the outer one, so no other salinity record reaches the project
                                 // form.
-                                id = Convert.ToInt16(dt.Rows[0][0]);
+                                id = Convert.ToInt32(dt.Rows[0][0]);
                             }
                             catch
                             {
-                                id = 1;
+                                throw;
                             }
                             _fr.get_salinity(id);
                             MetroFramework.MetroMessageBox.Show(this, "La salinidad ha sido creada", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -141,11 +141,11 @@ namespace DSSApplication
 
                             try
                             {
-                                id = Convert.ToInt16(dt.Rows[0][0]);
+                                id = Convert.ToInt32(dt.Rows[0][0]);
                             }
                             catch
                             {
-                                id = 1;
+                                throw;
                             }
                             _fr.get_salinity(id);
                             MetroFramework.MetroMessageBox.Show(this, "La salinidad ha sido creada", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -174,11 +174,11 @@ namespace DSSApplication
                     dr[1] = stNombre + Convert.ToString(num);
                     if (metroRadioButtonSubstrateCrop.Checked)
                     {
-                        dr[2] = Convert.ToDouble(metroTextBox19.Text);
+                        dr[2] = Convert.ToDouble(DLLDSSApplication.solver.DecimalPoint(metroTextBox19.Text));
                     }
                     else
                     {
-                        dr[3] = Convert.ToDouble(metroTextBox16.Text);
+                        dr[3] = Convert.ToDouble(DLLDSSApplication.solver.DecimalPoint(metroTextBox16.Text));
                     }
 
                     odt.Rows.Add(dr);
@@ -192,11 +192,11 @@ namespace DSSApplication
 
                         try
                         {
-                            id = Convert.ToInt16(dt.Rows[0][0]);
+                            id = Convert.ToInt32(dt.Rows[0][0]);
                         }
                         catch
                         {
-                            id = 1;
+                            throw;
                         }
                         _fr.get_salinity(id);
                         MetroFramework.MetroMessageBox.Show(this, "La salinidad ha sido creada", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -67,11 +67,13 @@ namespace DSSApplication
                     {
                         MessageBox.Show(" Excepción, " + ex);
                     }
-                    catch (InvalidCastException)
+                    catch (InvalidCastException ex)
                     {
+                        MessageBox.Show("Excepción, " + ex);
                     }
-                    catch (FileNotFoundException)
+                    catch (FileNotFoundException ex)
                     {
+                        MessageBox.Show("Excepción, " + ex);
                     }
                     catch (IOException ex2)
                     {
@@ -98,11 +100,11 @@ namespace DSSApplication
 
         private DataSet readClimateExcel(string st)
         {
+            // Only the Open XML (.xlsx) reader is created, so a file picked through the "All
+            // files" filter must still be .xlsx to load.
             using (FileStream stream = File.Open(st, FileMode.Open, FileAccess.Read))
+            using (IExcelDataReader excelDataReader = ExcelReaderFactory.CreateOpenXmlReader(stream))
             {
-                // Only the Open XML (.xlsx) reader is created, so a file picked through the "All
-                // files" filter must still be .xlsx to load.
-                IExcelDataReader excelDataReader = ExcelReaderFactory.CreateOpenXmlReader(stream);
                 DataSet dataSet = excelDataReader.AsDataSet();
                 // The list of sheet names this builds is discarded; the call has no effect on the
                 // returned DataSet.
@@ -147,9 +149,8 @@ namespace DSSApplication
                         dataTable2 = bd.load_dt_crop();
                         // This takes the first row of the reloaded crop table as the id of the
                         // crop just inserted, so it depends on load_dt_crop returning the newest
-                        // crop first. The value is converted through Int16, so ids above 32767
-                        // overflow.
-                        int num = Convert.ToInt16(dataTable2.Rows[0][0]);
+                        // crop first.
+                        int num = Convert.ToInt32(dataTable2.Rows[0][0]);
                         dataRow = dataTable.NewRow();
                         dataRow[1] = num;
                         dataRow[2] = PK_location;
@@ -200,7 +201,7 @@ namespace DSSApplication
                         bl_manual_crop = false;
                         dataTable2.Clear();
                         dataTable2 = bd.load_dt_crop();
-                        int num = Convert.ToInt16(dataTable2.Rows[0][0]);
+                        int num = Convert.ToInt32(dataTable2.Rows[0][0]);
                         dataRow = dataTable.NewRow();
                         dataRow[1] = num;
                         dataRow[2] = PK_location;
@@ -233,8 +234,8 @@ namespace DSSApplication
         private void metroComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The selected index points into odt, which is the combo's data source, so column 0 of
-            // that row is the location key. The value is narrowed through Int16.
-            PK_location = Convert.ToInt16(odt.Rows[metroComboBox1.SelectedIndex][0]);
+            // that row is the location key.
+            PK_location = Convert.ToInt32(odt.Rows[metroComboBox1.SelectedIndex][0]);
         }
 
         private void metroTile5_Click(object sender, EventArgs e)

@@ -17,7 +17,23 @@ namespace DSSApplication.Tests
             Ui.CloseAll();
         }
 
-        private static importcrop OpenFromMainWindow()
+        /// <summary>
+        /// Adds a location through the crop form's tile and returns the messages that its save
+        /// shows.
+        /// </summary>
+        internal static System.Collections.Generic.List<string> AddLocation(importcrop crops, string place)
+        {
+            Ui.Click(crops, "metroTile5");
+            addlocation form = Application.OpenForms.OfType<addlocation>().Last();
+            Assert.Same(crops, form.frm);
+            Ui.Set(form, "metroTextBox1", place);
+            Ui.Set(form, "metroTextBox2", "36º59'N");
+            Ui.Set(form, "metroTextBox3", "2º12'W");
+            Ui.Set(form, "metroTextBox4", "350");
+            return Ui.Messages(() => Ui.Click(form, "metroTile1"));
+        }
+
+        internal static importcrop OpenFromMainWindow()
         {
             Form1 main = Ui.OpenMainWindow();
             Ui.Click(main, "metroTile3");
@@ -104,18 +120,8 @@ namespace DSSApplication.Tests
         {
             importcrop crops = OpenFromMainWindow();
             string place = "Níjar " + Guid.NewGuid();
-            for (int attempt = 0; attempt < 2; attempt++)
-            {
-                Ui.Click(crops, "metroTile5");
-                addlocation form = Application.OpenForms.OfType<addlocation>().Last();
-                Assert.Same(crops, form.frm);
-                Ui.Set(form, "metroTextBox1", place);
-                Ui.Set(form, "metroTextBox2", "36º59'N");
-                Ui.Set(form, "metroTextBox3", "2º12'W");
-                Ui.Set(form, "metroTextBox4", "350");
-
-                Assert.Equal(attempt == 0 ? new string[0] : new[] { "La localización ya existe" }, Ui.Messages(() => Ui.Click(form, "metroTile1")));
-            }
+            Assert.Empty(AddLocation(crops, place));
+            Assert.Equal(new[] { "La localización ya existe" }, AddLocation(crops, place));
 
             Assert.Single(bd.load_location_where_place(place).Rows);
             Assert.Contains(Ui.Get<ComboBox>(crops, "metroComboBox1").Items.Cast<DataRowView>(), r => (string)r["Place"] == place);

@@ -30,7 +30,14 @@ namespace DSSApplication.Tests
         public void SavedProjectOpensForEditingWithWhatWasSaved()
         {
             string name = "Editar " + Guid.NewGuid();
+            // A location and a manure that are not first in their lists.
+            string place = "Níjar " + Guid.NewGuid();
+            importcropTests.AddLocation(importcropTests.OpenFromMainWindow(), place);
+            newProjectTests.AddManure("Estiércol " + Guid.NewGuid());
             _newProject project = newProjectTests.FillSoilProject(name);
+            ComboBox locations = Ui.Get<ComboBox>(project, "metroComboBox2");
+            locations.SelectedIndex = locations.Items.Count - 1;
+            string manure = Ui.Get<ComboBox>(project, "metroComboBox1").Text;
             importSalinity salinity = newProjectTests.OpenSalinity(project);
             Ui.Set(salinity, "metroTextBox16", "1.5");
             Ui.Messages(() => Ui.Click(salinity, "metroTile1"));
@@ -48,6 +55,8 @@ namespace DSSApplication.Tests
             Assert.Equal(name, form.getTitle());
             Assert.Equal("1200", Ui.Get<Control>(form, "metroTextBox2").Text);
             Assert.True(Ui.Get<RadioButton>(form, "metroRadioButton1").Checked);
+            Assert.Equal(place, Ui.Get<ComboBox>(form, "metroComboBox2").Text);
+            Assert.Equal(manure, Ui.Get<ComboBox>(form, "metroComboBox1").Text);
             Assert.Equal("40", Ui.Get<Control>(form, "metroTextBox8").Text);
             Assert.Equal("60", Ui.Get<Control>(form, "metroTextBox4").Text);
             Assert.Equal(new DateTime(2026, 8, 3), Ui.Get<DateTimePicker>(form, "metroDateTime3").Value.Date);

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DLLDSSApplication;
 using Xunit;
@@ -27,10 +29,10 @@ namespace DSSApplication.Tests
         }
 
         /// <summary>
-        /// Adds a manure through the main window's tile (rates 30, 20, 10 and 5 %, dry matter 0.6,
-        /// N 2 %, density 0.5) and returns the messages that its save shows.
+        /// Opens the manure form through the main window's tile and fills it: rates 30, 20, 10 and
+        /// 5 %, dry matter 0.6, N 2 %, density 0.5.
         /// </summary>
-        private static List<string> AddManure(string source)
+        private static addmanureform FillManure(string source)
         {
             Ui.Click(Ui.OpenMainWindow(), "metroTile4");
             addmanureform form = Application.OpenForms.OfType<addmanureform>().Last();
@@ -42,6 +44,15 @@ namespace DSSApplication.Tests
             Ui.Set(form, "metroTextBoxYear2", "20");
             Ui.Set(form, "metroTextBoxYear3", "10");
             Ui.Set(form, "metroTextBoxYear4", "5");
+            return form;
+        }
+
+        /// <summary>
+        /// Adds that manure and returns the messages that its save shows.
+        /// </summary>
+        internal static List<string> AddManure(string source)
+        {
+            addmanureform form = FillManure(source);
             return Ui.Messages(() => Ui.Click(form, "metroTile1"));
         }
 
@@ -77,12 +88,17 @@ namespace DSSApplication.Tests
             string name = "Suelo " + Guid.NewGuid();
             _newProject form = FillSoilProject(name);
             Assert.Equal("Almería", Get<ComboBox>(form, "metroComboBox2").Text);
+            Ui.Set(form, "metroTextBox2", "1200.5");
 
-            Assert.Equal(new[] { "El nuevo proyecto fue creado" }, Ui.Messages(() => Ui.Click(form, "metroTile1")));
+            // A dot is the decimal point under a comma-decimal culture too.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+            try { Assert.Equal(new[] { "El nuevo proyecto fue creado" }, Ui.Messages(() => Ui.Click(form, "metroTile1"))); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
 
             DataRow greenhouse = bd.load_greenhouse_where_name(name).Rows[0];
             Assert.Equal("Suelo", greenhouse[3]);
-            Assert.Equal(1200.0, Convert.ToDouble(greenhouse[2]));
+            Assert.Equal(1200.5, Convert.ToDouble(greenhouse[2]));
             Assert.Equal(1, greenhouse[4]);
             Assert.Equal(1, greenhouse[5]);
             Assert.Equal(bd.load_dt_manure().Rows[0][0], greenhouse[8]);
@@ -157,8 +173,13 @@ namespace DSSApplication.Tests
         public void AddedManureIsSavedWithTheFitAndListedInTheProject()
         {
             string source = "Gallinaza " + Guid.NewGuid();
+            addmanureform form = FillManure(source);
+            // No N mineralized in the first year has no logarithm, so the fit is refused.
+            Ui.Set(form, "metroTextBoxYear1", "0");
+            Assert.Equal(new[] { "Verifica el campo e intentelo de nuevo o hay algo mal con la base de datos" }, Ui.Messages(() => Ui.Click(form, "metroTile1")));
+            Ui.Set(form, "metroTextBoxYear1", "30");
 
-            Assert.StartsWith("Los valores de (a,b)", AddManure(source).Single());
+            Assert.StartsWith("Los valores de (a,b)", Ui.Messages(() => Ui.Click(form, "metroTile1")).Single());
 
             // Cumulative N mineralized: 30, 30 + 70 * 0.2, then 10 % and 5 % of what is left.
             double[] days = { 365, 730, 1095, 1460 }, percent = { 30, 44, 49.6, 52.12 };
@@ -174,10 +195,12 @@ namespace DSSApplication.Tests
         public void SalinityOfSoilAndOfSubstrateReachesTheProject()
         {
             _newProject project = OpenFromMainWindow();
+            Identity.PastInt16("Salinity");
             importSalinity form = OpenSalinity(project);
             Ui.Set(form, "metroTextBox16", "1.5");
             Assert.Equal(new[] { "La salinidad ha sido creada" }, Ui.Messages(() => Ui.Click(form, "metroTile1")));
             int soil = Ui.Get<int>(project, "id_salinity");
+            Assert.True(soil > short.MaxValue);
             Assert.Equal(1.5, Convert.ToDouble(bd.load_salinity_where(soil).Rows[0][3]));
 
             form = OpenSalinity(project);
