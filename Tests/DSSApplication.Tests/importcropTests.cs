@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -21,7 +22,7 @@ namespace DSSApplication.Tests
         /// Adds a location through the crop form's tile and returns the messages that its save
         /// shows.
         /// </summary>
-        internal static System.Collections.Generic.List<string> AddLocation(importcrop crops, string place)
+        internal static List<string> AddLocation(importcrop crops, string place)
         {
             Ui.Click(crops, "metroTile5");
             addlocation form = Application.OpenForms.OfType<addlocation>().Last();

@@ -174,7 +174,7 @@ namespace DSSApplication.Tests
         {
             string source = "Gallinaza " + Guid.NewGuid();
             addmanureform form = FillManure(source);
-            // No N mineralized in the first year has no logarithm, so the fit is refused.
+            // A first-year rate of 0 has no logarithm, so the fit is refused.
             Ui.Set(form, "metroTextBoxYear1", "0");
             Assert.Equal(new[] { "Verifica el campo e intentelo de nuevo o hay algo mal con la base de datos" }, Ui.Messages(() => Ui.Click(form, "metroTile1")));
             Ui.Set(form, "metroTextBoxYear1", "30");
