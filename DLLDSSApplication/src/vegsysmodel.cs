@@ -106,7 +106,7 @@ namespace DLLDSSApplication
             using (var reader = ExcelReaderFactory.CreateOpenXmlReader(stream))
             {
                 var result = reader.AsDataSet();
-                IList<String> names = this.GetTablenames(result.Tables);
+                GetTablenames(result.Tables);
                 return result;
             }
         }
@@ -384,12 +384,12 @@ namespace DLLDSSApplication
             numDay[0] = 0;
             P0 = 101.3;
 
-            Pbar = P0 * Math.Pow((93 - 0.0065 * Convert.ToDouble(gh._location.altitude)) / 293, 5.26);
+            Pbar = P0 * Math.Pow((93 - 0.0065 * gh._location.altitude) / 293, 5.26);
             defs = 0.003414351851851852;
             pvc = 0.665 * Math.Pow(10, -3) * Pbar;
             // Barometric pressure at the site, used by the aerodynamic term: 101.3 kPa at sea
             // level, about 90.0 kPa at 1000 m.
-            Pair = 101.3 * Math.Pow((293 - 0.0065 * Convert.ToDouble(gh._location.altitude)) / 293, 5.26);
+            Pair = P0 * Math.Pow((293 - 0.0065 * gh._location.altitude) / 293, 5.26);
 
             // The start day of year comes from the first climate record, in enumeration order,
             // whose month and day equal the start date; the year is ignored. With no match, DOY[0]
@@ -510,7 +510,7 @@ namespace DLLDSSApplication
                             // and the radiation terms take NaN too.
                             ws[valueCount] = Math.Atan(-x / Math.Sqrt(-x * x + 1)) + 2 * Math.Atan(1);
                             // dr varies between 0.967 and 1.033 over the year.
-                            dr[valueCount] = 1 + 0.033 * Math.Cos(0.01721420632103996 * DOY[n]);
+                            dr[valueCount] = 1 + 0.033 * Math.Cos(2 * Math.PI / 365 * DOY[n]);
                             double y = ws[valueCount] * Math.Sin(latitudRad) * Math.Sin(Declinacion[valueCount]) + Math.Cos(latitudRad) *
                                                    Math.Cos(Declinacion[valueCount]) * Math.Sin(ws[valueCount]);
 
@@ -548,7 +548,7 @@ namespace DLLDSSApplication
                             Rn[valueCount] = Rns[valueCount] - Rnl[valueCount];
 
                             double lambda = _lambda(T_Aero);
-                            double gamma = _gamma(lambda, Convert.ToDouble(gh._location.altitude));
+                            double gamma = _gamma(lambda, gh._location.altitude);
                             // The denominator uses 1 + es/defs, and both constants are fixed
                             // (ratio about 0.237), so it varies only through Delta and gamma.
                             // Dividing by lambda turns the energy term into a water depth.
@@ -830,7 +830,7 @@ namespace DLLDSSApplication
                                     double latitudRad = _GetLatitudeRad(gh._location.latitude);
                                     double x = -Math.Tan(latitudRad) * Math.Tan(Declinacion[valueCount]);
                                     ws[valueCount] = Math.Atan(-x / Math.Sqrt(-x * x + 1)) + 2 * Math.Atan(1);
-                                    dr[valueCount] = 1 + 0.033 * Math.Cos(0.01721420632103996 * DOY[n]);
+                                    dr[valueCount] = 1 + 0.033 * Math.Cos(2 * Math.PI / 365 * DOY[n]);
                                     double y = Math.Sin(latitudRad) *
                                                            Math.Sin(Declinacion[valueCount]) * ws[valueCount] + Math.Cos(latitudRad) *
                                                    Math.Cos(Declinacion[valueCount]) * Math.Sin(ws[valueCount]);
@@ -861,7 +861,7 @@ namespace DLLDSSApplication
                                     Rnl[valueCount] = 4.903 * Math.Pow(10.0, -9.0) * ((Math.Pow(cl.Tmax + 273.16, 4) + Math.Pow(cl.Tmin + 273.16, 4)) / 2 * (0.34 - 0.14 * Math.Sqrt(ea[valueCount])) * (1.35 * (Rs[valueCount] / Rso[valueCount]) - 0.35));
                                     Rn[valueCount] = Rns[valueCount] - Rnl[valueCount];
                                     double lambda = _lambda(T_Aero);
-                                    double gamma = _gamma(lambda, Convert.ToDouble(gh._location.altitude));
+                                    double gamma = _gamma(lambda, gh._location.altitude);
                                     ETRadterm[valueCount] = (Delta[valueCount] * Rn[valueCount]) / (Delta[valueCount] + gamma * (1 + es / defs));
                                     ETRadterm[valueCount] = ETRadterm[valueCount] / lambda;
                                     double term4 = (0.0035313180000000003) * Pair / ls;
@@ -1081,7 +1081,7 @@ namespace DLLDSSApplication
                                 double latitudRad = _GetLatitudeRad(gh._location.latitude);
                                 double x = -Math.Tan(latitudRad) * Math.Tan(Declinacion[valueCount]);
                                 ws[valueCount] = Math.Atan(-x / Math.Sqrt(-x * x + 1)) + 2 * Math.Atan(1);
-                                dr[valueCount] = 1 + 0.033 * Math.Cos(0.01721420632103996 * DOY[n]);
+                                dr[valueCount] = 1 + 0.033 * Math.Cos(2 * Math.PI / 365 * DOY[n]);
                                 double y = Math.Sin(latitudRad) *
                                                        Math.Sin(Declinacion[valueCount]) * ws[valueCount] + Math.Cos(latitudRad) *
                                                Math.Cos(Declinacion[valueCount]) * Math.Sin(ws[valueCount]);
@@ -1110,7 +1110,7 @@ namespace DLLDSSApplication
                                 Rnl[valueCount] = 4.903 * Math.Pow(10.0, -9.0) * ((Math.Pow(cl.Tmax + 273.16, 4) + Math.Pow(cl.Tmin + 273.16, 4)) / 2 * (0.34 - 0.14 * Math.Sqrt(ea[valueCount])) * (1.35 * (Rs[valueCount] / Rso[valueCount]) - 0.35));
                                 Rn[valueCount] = Rns[valueCount] - Rnl[valueCount];
                                 double lambda = _lambda(T_Aero);
-                                double gamma = _gamma(lambda, Convert.ToDouble(gh._location.altitude));
+                                double gamma = _gamma(lambda, gh._location.altitude);
                                 ETRadterm[valueCount] = (Delta[valueCount] * Rn[valueCount]) / (Delta[valueCount] + gamma * (1 + es / defs));
                                 ETRadterm[valueCount] = ETRadterm[valueCount] / lambda;
                                 double term4 = (0.0035313180000000003) * Pair / ls;
