@@ -52,10 +52,9 @@ namespace DSSApplication
                 {
                     try
                     {
-                        ods = new DataSet();
-                        // The DataSet created on the line above is replaced at once; ods stays
-                        // null until a file has been read, and the save handler reads from it.
-                        ods = readClimateExcel(openFileDialog1.FileName);
+                        // ods stays null until a file has been read, and the save handler
+                        // reads from it.
+                        ods = readCropExcel(openFileDialog1.FileName);
                         // The crop name is taken from row 1, column 3 of the first sheet; a sheet
                         // with fewer than two rows or four columns throws here and is reported by
                         // the general catch below.
@@ -75,30 +74,30 @@ namespace DSSApplication
                     {
                         MessageBox.Show("Excepción, " + ex);
                     }
-                    catch (IOException ex2)
+                    catch (IOException ex)
                     {
-                        if (ex2.Source != null)
+                        if (ex.Source != null)
                         {
-                            MessageBox.Show("El fichero está abierto por otro proceso. Origen IOExcepción: " + ex2.Source);
+                            MessageBox.Show("El fichero está abierto por otro proceso. Origen IOExcepción: " + ex.Source);
                         }
 
                         // After the message the IOException is rethrown and reaches the outer
                         // catch, so the user sees a second message for the same failure.
                         throw;
                     }
-                    catch (Exception ex3)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("Excepción, " + ex3);
+                        MessageBox.Show("Excepción, " + ex);
                     }
                 }
             }
-            catch (Exception ex4)
+            catch (Exception ex)
             {
-                MessageBox.Show("Error: No se puede leer el fichero del disco. Error original: " + ex4.Message);
+                MessageBox.Show("Error: No se puede leer el fichero del disco. Error original: " + ex.Message);
             }
         }
 
-        private DataSet readClimateExcel(string st)
+        private DataSet readCropExcel(string st)
         {
             // Only the Open XML (.xlsx) reader is created, so a file picked through the "All
             // files" filter must still be .xlsx to load.
@@ -116,9 +115,9 @@ namespace DSSApplication
         private IList<string> GetTablenames(DataTableCollection tables)
         {
             List<string> list = new List<string>();
-            foreach (object obj in tables)
+            foreach (object table in tables)
             {
-                list.Add(obj.ToString());
+                list.Add(table.ToString());
             }
 
             return list;
@@ -130,29 +129,27 @@ namespace DSSApplication
             // initial value of 1.
             if (metroComboBox1.Text != "")
             {
-                DataTable dataTable = new DataTable();
-                DataTable dataTable2 = new DataTable();
-                dataTable = bd.load_dt_crop_parameters();
-                dataTable2 = bd.load_dt_crop();
-                DataRow dataRow = dataTable2.NewRow();
+                DataTable odt_crop_parameters = bd.load_dt_crop_parameters();
+                DataTable odt_crop = bd.load_dt_crop();
+                DataRow dataRow = odt_crop.NewRow();
                 dataRow[1] = PK_location;
                 dataRow[2] = metroTextBox1.Text;
                 dataRow[3] = metroTextBox2.Text;
-                dataTable2.Rows.Add(dataRow);
+                odt_crop.Rows.Add(dataRow);
                 // The parameter rows are written only after the crop row reports exactly one
                 // inserted row, because they need the new crop's id.
-                if (bd.insert_Crop(dataTable2) == 1)
+                if (bd.insert_Crop(odt_crop) == 1)
                 {
                     if (!bl_manual_crop)
                     {
-                        dataTable2.Clear();
-                        dataTable2 = bd.load_dt_crop();
+                        odt_crop.Clear();
+                        odt_crop = bd.load_dt_crop();
                         // This takes the first row of the reloaded crop table as the id of the
                         // crop just inserted, so it depends on load_dt_crop returning the newest
                         // crop first.
-                        int num = Convert.ToInt32(dataTable2.Rows[0][0]);
-                        dataRow = dataTable.NewRow();
-                        dataRow[1] = num;
+                        int id_crop = Convert.ToInt32(odt_crop.Rows[0][0]);
+                        dataRow = odt_crop_parameters.NewRow();
+                        dataRow[1] = id_crop;
                         dataRow[2] = PK_location;
                         // Every parameter is read from column 3 of a fixed sheet row (6, 8 to 12,
                         // 15 to 26); a sheet laid out differently stores values in the wrong
@@ -189,8 +186,8 @@ namespace DSSApplication
                         dataRow[24] = bd.check_dbnull_double(ods.Tables[0].Rows[23][3].ToString());
                         dataRow[22] = bd.check_dbnull_double(ods.Tables[0].Rows[25][3].ToString());
                         dataRow[23] = bd.check_dbnull_double(ods.Tables[0].Rows[26][3].ToString());
-                        dataTable.Rows.Add(dataRow);
-                        if (bd.insert_Crop_Parameters(dataTable) != 1)
+                        odt_crop_parameters.Rows.Add(dataRow);
+                        if (bd.insert_Crop_Parameters(odt_crop_parameters) != 1)
                         {
                             MessageBox.Show("Excepción, no se puede tener acceso a la base de datos. Comprueba el problema en tu sistema");
                         }
@@ -199,18 +196,18 @@ namespace DSSApplication
                     {
                         // The manual flag is reset before the insert, so it covers one save only.
                         bl_manual_crop = false;
-                        dataTable2.Clear();
-                        dataTable2 = bd.load_dt_crop();
-                        int num = Convert.ToInt32(dataTable2.Rows[0][0]);
-                        dataRow = dataTable.NewRow();
-                        dataRow[1] = num;
+                        odt_crop.Clear();
+                        odt_crop = bd.load_dt_crop();
+                        int id_crop = Convert.ToInt32(odt_crop.Rows[0][0]);
+                        dataRow = odt_crop_parameters.NewRow();
+                        dataRow[1] = id_crop;
                         dataRow[2] = PK_location;
-                        for (int i = 3; i < dataTable.Columns.Count; i++)
+                        for (int i = 3; i < odt_crop_parameters.Columns.Count; i++)
                         {
                             dataRow[i] = odt_parameters.Rows[0][i];
                         }
-                        dataTable.Rows.Add(dataRow);
-                        if (bd.insert_Crop_Parameters(dataTable) != 1)
+                        odt_crop_parameters.Rows.Add(dataRow);
+                        if (bd.insert_Crop_Parameters(odt_crop_parameters) != 1)
                         {
                             MessageBox.Show("Excepción, no se puede tener acceso a la base de datos. Comprueba el problema en tu sistema");
                         }

@@ -50,7 +50,7 @@ namespace DSSApplication.Tests
             object[][] sheet = Enumerable.Range(0, 27).Select(i => new object[] { null, null, null, 100 + i }).ToArray();
             sheet[1][3] = name;
             string path = Xlsx.Write(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName() + ".xlsx"), sheet);
-            DataSet ods = (DataSet)typeof(importcrop).GetMethod("readClimateExcel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { path });
+            DataSet ods = (DataSet)typeof(importcrop).GetMethod("readCropExcel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { path });
             typeof(importcrop).GetField("ods", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, ods);
             Ui.Set(form, "metroTextBox1", ods.Tables[0].Rows[1][3].ToString());
         }
