@@ -82,43 +82,39 @@ namespace DSSApplication
                     try
                     {
                         System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-                        System.Drawing.PointF point10,point11,point12,point13;
-                        point11= default(System.Drawing.PointF);
-                        point12 = default(System.Drawing.PointF);
-                        point13 = default(System.Drawing.PointF);
-                        point10 = default(System.Drawing.PointF);
+                        System.Drawing.PointF pointYear1, pointYear2, pointYear3, pointYear4;
+                        pointYear1 = default(System.Drawing.PointF);
+                        pointYear2 = default(System.Drawing.PointF);
+                        pointYear3 = default(System.Drawing.PointF);
+                        pointYear4 = default(System.Drawing.PointF);
 
-                        // Days 365, 730, 1095 and 1460 mark the end of years 1 to 4, so point10
-                        // belongs to year 4 despite its name.
-                        point11.X = (float)(Math.Log10((365)));
-                        point12.X = (float)(Math.Log10((730)));
-                        point13.X = (float)(Math.Log10((1095)));
-                        point10.X = (float)(Math.Log10((1460)));
+                        // Days 365, 730, 1095 and 1460 mark the end of years 1 to 4.
+                        pointYear1.X = (float)Math.Log10(365);
+                        pointYear2.X = (float)Math.Log10(730);
+                        pointYear3.X = (float)Math.Log10(1095);
+                        pointYear4.X = (float)Math.Log10(1460);
 
                         // Each cumulative value must be above zero for its base-10 logarithm to be
                         // finite before it goes into the fit; otherwise a and b are not finite and
                         // the save is refused below.
-                        point11.Y = (float)(Math.Log10(Convert.ToDouble(year1)));
-                        point12.Y = (float)(Math.Log10(Convert.ToDouble(year2)));
-                        point13.Y = (float)(Math.Log10(Convert.ToDouble(year3)));
-                        point10.Y = (float)(Math.Log10(Convert.ToDouble(year4)));
+                        pointYear1.Y = (float)Math.Log10(year1);
+                        pointYear2.Y = (float)Math.Log10(year2);
+                        pointYear3.Y = (float)Math.Log10(year3);
+                        pointYear4.Y = (float)Math.Log10(year4);
 
 
                         // The fit takes this attempt's four points only, not those of an earlier
                         // attempt that failed.
                         Points.Clear();
-                        Points.Add(point11);
-                        Points.Add(point12);
-                        Points.Add(point13);
-                        Points.Add(point10);
-                        DateTime fecha = DateTime.Now;
+                        Points.Add(pointYear1);
+                        Points.Add(pointYear2);
+                        Points.Add(pointYear3);
+                        Points.Add(pointYear4);
                         // A straight line through (log10 day, log10 %N) gives log10 %N = m*log10
                         // day + c, which is %N = 10^c * day^m. That is why a is 10^BestB and b is
                         // BestM.
                         solver.FindLinearLeastSquaresFit(Points, out BestM, out BestB);
-                        var tiempo = DateTime.Now - fecha;
-                        DataTable dt = new DataTable();
-                        dt = bd.load_dt_manure();
+                        DataTable dt = bd.load_dt_manure();
                         DataRow dr;
                         float a = (float)Math.Pow(10,BestB);
                         float b = (float)BestM;
