@@ -89,21 +89,10 @@ namespace DSSApplication
                         // the dialog open with an error.
                         if (val == 1)
                         {
-                            DataTable dt = new DataTable();
-                            dt = bd.load_last_salinity();
-                            int id;
-
-                            try
-                            {
-                                // An empty result throws on Rows[0]. The catch passes that on to
-                                // the outer one, so no other salinity record reaches the project
-                                // form.
-                                id = Convert.ToInt32(dt.Rows[0][0]);
-                            }
-                            catch
-                            {
-                                throw;
-                            }
+                            DataTable dt = bd.load_last_salinity();
+                            // An empty result throws on Rows[0], into the outer catch, so no other
+                            // salinity record reaches the project form.
+                            int id = Convert.ToInt32(dt.Rows[0][0]);
                             _fr.get_salinity(id);
                             MetroFramework.MetroMessageBox.Show(this, "La salinidad ha sido creada", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             Close();
@@ -135,18 +124,8 @@ namespace DSSApplication
                         int val = bd.insert_salinity(odt);
                         if (val == 1)
                         {
-                            DataTable dt = new DataTable();
-                            dt = bd.load_last_salinity();
-                            int id;
-
-                            try
-                            {
-                                id = Convert.ToInt32(dt.Rows[0][0]);
-                            }
-                            catch
-                            {
-                                throw;
-                            }
+                            DataTable dt = bd.load_last_salinity();
+                            int id = Convert.ToInt32(dt.Rows[0][0]);
                             _fr.get_salinity(id);
                             MetroFramework.MetroMessageBox.Show(this, "La salinidad ha sido creada", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             Close();
@@ -186,18 +165,8 @@ namespace DSSApplication
                     int val = bd.insert_salinity(odt);
                     if (val == 1)
                     {
-                        DataTable dt = new DataTable();
-                        dt = bd.load_last_salinity();
-                        int id;
-
-                        try
-                        {
-                            id = Convert.ToInt32(dt.Rows[0][0]);
-                        }
-                        catch
-                        {
-                            throw;
-                        }
+                        DataTable dt = bd.load_last_salinity();
+                        int id = Convert.ToInt32(dt.Rows[0][0]);
                         _fr.get_salinity(id);
                         MetroFramework.MetroMessageBox.Show(this, "La salinidad ha sido creada", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Close();
@@ -246,7 +215,6 @@ namespace DSSApplication
         {
             try
             {
-                var valor = metroTextBox16.Text;
                 if (!DLLDSSApplication.solver.IsNumeric(metroTextBox16.Text))
                 {
                     metroTextBox16.Text = "0.00";
@@ -262,7 +230,6 @@ namespace DSSApplication
         {
             try
             {
-                var valor = metroTextBox19.Text;
                 if (!DLLDSSApplication.solver.IsNumeric(metroTextBox19.Text))
                 {
                     metroTextBox19.Text = "0.00";
@@ -279,14 +246,10 @@ namespace DSSApplication
         /// </summary>
         public void editar()
         {
-            
-            DataTable dt = new DataTable();
-            DataTable dtSalinity = new DataTable();
-
             // The cast needs the cell to hold an Int32. An empty result or another numeric type
             // throws here.
             int last_idB = (int)bd.last_id_salinity_in_greenhouse(_fr.getTitle()).Rows[0][0];
-            dtSalinity = bd.find_last_salinity(last_idB);
+            DataTable dtSalinity = bd.find_last_salinity(last_idB);
 
 
             // The check compares text exactly with "0". An EC read back as "0.0" would be shown as
@@ -327,12 +290,8 @@ namespace DSSApplication
         /// </summary>
         private void metroButton4_Click(object sender, EventArgs e)
         {
-
-            DataTable dt = new DataTable();
-            DataTable dtSalinity = new DataTable();
-
             int last_idB = (int)bd.last_id_salinity_in_greenhouse(_fr.getTitle()).Rows[0][0];
-            dtSalinity = bd.find_last_salinity(last_idB);
+            DataTable dtSalinity = bd.find_last_salinity(last_idB);
 
 
             if ((dtSalinity.Rows[0][0].ToString() == "")&& (dtSalinity.Rows[0][1].ToString() == "0"))
