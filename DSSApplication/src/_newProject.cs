@@ -164,7 +164,7 @@ namespace DSSApplication
             
             odt_greenhouse = bd.load_greenhouse();
             DataRow dr = odt_greenhouse.NewRow();
-            dr[1] = metroTextBox1.Text.ToString();
+            dr[1] = metroTextBox1.Text;
             dr[2] = Convert.ToDouble(metroTextBox2.Text.Replace(".", ","));
             if (metroRadioButton1.Checked)
             {
@@ -366,19 +366,10 @@ namespace DSSApplication
                         if (bd.insert_salinity(odt_newsalinity) == 1)
                         {
 
-                            DataTable odt_rsalinity = new DataTable();
-                            odt_rsalinity = bd.load_last_salinity();
-
-                            try
-                            {
-                                // Rows[0] throws on an empty result. The catch passes that on to
-                                // the outer one, so no other salinity record is linked.
-                                id_salinity = Convert.ToInt32(odt_rsalinity.Rows[0][0]);
-                            }
-                            catch
-                            {
-                                throw;
-                            }
+                            DataTable odt_rsalinity = bd.load_last_salinity();
+                            // Rows[0] throws on an empty result, into the outer catch, so no other
+                            // salinity record is linked.
+                            id_salinity = Convert.ToInt32(odt_rsalinity.Rows[0][0]);
 
                             //pasamos el idsalinity achiva porque si existe yo lo paso si no 1, para actualizarlo desde el data_base.cs 
                             get_salinity(id_salinity);
@@ -441,7 +432,7 @@ namespace DSSApplication
                                     //info ventana clima en la base de datos
                                     odt_greenhouse = bd.load_greenhouse();
                                     DataRow dr = odt_greenhouse.NewRow();
-                                    dr[1] = metroTextBox1.Text.ToString();
+                                    dr[1] = metroTextBox1.Text;
                                     // A dot is the decimal point whatever the culture. Leaving
                                     // the size box already turns non-numeric text into "0.00", so
                                     // a size of 0 can be saved.
@@ -490,8 +481,7 @@ namespace DSSApplication
                                     {
 
                                         //obtenemos el id_greenhouse de la ultima insertada
-                                        DataTable odt_id_last_green = new DataTable();
-                                        odt_id_last_green = bd.load_last_greenhouse();
+                                        DataTable odt_id_last_green = bd.load_last_greenhouse();
 
                                         try
                                         {
@@ -586,12 +576,11 @@ namespace DSSApplication
                                                 this.Close();
 
                                                 //para obtener el id a bd del ultimo proyecto que se registra en la base de datos
-                                                DataTable lastproject = new DataTable();
                                                 // Close does not end this method. The lookup below
                                                 // still runs while the form closes, and an exception
                                                 // here goes to the outer catch after the success
                                                 // message has been shown.
-                                                lastproject = bd.load_last_project();
+                                                DataTable lastproject = bd.load_last_project();
                                                 int project_id = (int)lastproject.Rows[0][0];
 
                                             }
@@ -634,7 +623,7 @@ namespace DSSApplication
                                     //info ventana clima en la base de datos
                                     odt_greenhouse = bd.load_greenhouse();
                                     DataRow dr = odt_greenhouse.NewRow();
-                                    dr[1] = metroTextBox1.Text.ToString();
+                                    dr[1] = metroTextBox1.Text;
                                     decimal n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox2.Text));
                                     dr[2] = n1;
 
@@ -678,8 +667,7 @@ namespace DSSApplication
                                     {
 
                                         //obtenemos el id_greenhouse de la ultima insertada
-                                        DataTable odt_id_last_green = new DataTable();
-                                        odt_id_last_green = bd.load_last_greenhouse();
+                                        DataTable odt_id_last_green = bd.load_last_greenhouse();
 
                                         try
                                         {
@@ -745,8 +733,7 @@ namespace DSSApplication
                                             this.Close();
 
                                             //para obtener el id a bd del ultimo proyecto que se registra en la base de datos
-                                            DataTable lastproject = new DataTable();
-                                            lastproject = bd.load_last_project();
+                                            DataTable lastproject = bd.load_last_project();
                                             int project_id = (int)lastproject.Rows[0][0];
 
                                         }
@@ -814,7 +801,7 @@ namespace DSSApplication
                             //info ventana clima en la base de datos
                             odt_greenhouse = bd.load_greenhouse();
                             DataRow dr = odt_greenhouse.NewRow();
-                            dr[1] = metroTextBox1.Text.ToString();
+                            dr[1] = metroTextBox1.Text;
                             decimal n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox2.Text));
                             dr[2] = n1;
 
@@ -866,8 +853,7 @@ namespace DSSApplication
                             {
 
                                 //obtenemos el id_greenhouse de la ultima insertada
-                                DataTable odt_id_last_green = new DataTable();
-                                odt_id_last_green = bd.load_last_greenhouse();
+                                DataTable odt_id_last_green = bd.load_last_greenhouse();
 
                                 try
                                 {
@@ -948,8 +934,7 @@ namespace DSSApplication
                                         this.Close();
 
                                         //para obtener el id a bd del ultimo proyecto que se registra en la base de datos
-                                        DataTable lastproject = new DataTable();
-                                        lastproject = bd.load_last_project();
+                                        DataTable lastproject = bd.load_last_project();
                                         int project_id = (int)lastproject.Rows[0][0];
 
                                     }
@@ -993,7 +978,7 @@ namespace DSSApplication
                             //info ventana clima en la base de datos
                             odt_greenhouse = bd.load_greenhouse();
                             DataRow dr = odt_greenhouse.NewRow();
-                            dr[1] = metroTextBox1.Text.ToString();
+                            dr[1] = metroTextBox1.Text;
                             decimal n1 = Convert.ToDecimal(solver.DecimalPoint(metroTextBox2.Text));
                             dr[2] = n1;
 
@@ -1045,8 +1030,7 @@ namespace DSSApplication
                             {
 
                                 //obtenemos el id_greenhouse de la ultima insertada
-                                DataTable odt_id_last_green = new DataTable();
-                                odt_id_last_green = bd.load_last_greenhouse();
+                                DataTable odt_id_last_green = bd.load_last_greenhouse();
 
                                 try
                                 {
@@ -1113,8 +1097,7 @@ namespace DSSApplication
                                     this.Close();
 
                                     //para obtener el id a bd del ultimo proyecto que se registra en la base de datos
-                                    DataTable lastproject = new DataTable();
-                                    lastproject = bd.load_last_project();
+                                    DataTable lastproject = bd.load_last_project();
                                     int project_id = (int)lastproject.Rows[0][0];
 
                                 }
@@ -1319,8 +1302,6 @@ namespace DSSApplication
         {
             try
             {
-                string a = metroTextBox8.Text;
-
                 //solver component
                 if (DLLDSSApplication.solver.IsNumeric(metroTextBox8.Text) == false)
                 {
@@ -1348,8 +1329,6 @@ namespace DSSApplication
                 //aqui si el valor no es numero
                 try
                 {
-                    string a = metroTextBox18.Text;
-
                     //solver component
                     if (DLLDSSApplication.solver.IsNumeric(metroTextBox18.Text) == false)
                     {
@@ -1375,8 +1354,6 @@ namespace DSSApplication
         {
             try
             {
-                string a = metroTextBox3.Text;
-
                 //solver component
                 if (DLLDSSApplication.solver.IsNumeric(metroTextBox3.Text) == false)
                 {
@@ -1396,8 +1373,6 @@ namespace DSSApplication
         {
             try
             {
-                string a = metroTextBox2.Text;
-
                 //solver component
                 if (DLLDSSApplication.solver.IsNumeric(metroTextBox2.Text) == false)
                 {
@@ -1414,9 +1389,6 @@ namespace DSSApplication
 
         private void metroTextBox4_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-
-            string a = metroTextBox4.Text;
-
             //solver component
             if (DLLDSSApplication.solver.IsNumeric(metroTextBox4.Text) == false)
             {
@@ -1448,12 +1420,10 @@ namespace DSSApplication
             metroTextBox1.Text = name;
 
             //tamaño
-            DataTable odt_sizegreen = new DataTable();
-            odt_sizegreen = bd.find_size_greenhouse(name);
+            DataTable odt_sizegreen = bd.find_size_greenhouse(name);
             metroTextBox2.Text = odt_sizegreen.Rows[0][0].ToString();
 
             //medio de cultivo
-            DataTable odt_cultivo = new DataTable();
             // getTitle returns metroTextBox1, which was just set to name, so every lookup below
             // keys on the project name. The name must be set before any of them.
             string tipo_cultivo = (string)bd.find_last_medio_cultivo(getTitle()).Rows[0][0];
@@ -1469,20 +1439,17 @@ namespace DSSApplication
             }
 
             //salinidad
-            DataTable odt_salinidad = new DataTable();
-            DataTable odt_salinity = new DataTable();
             // The salinity id comes from the greenhouse row. The drainage fraction is shown only
             // for substrate projects.
             int id_salini = (int)bd.last_id_salinity_in_greenhouse(getTitle()).Rows[0][0];
-            odt_salinity = bd.find_last_salinity(id_salini);
+            DataTable odt_salinity = bd.find_last_salinity(id_salini);
             if (tipo_cultivo == "Sustrato")
             {
                 metroTextBox5.Text = odt_salinity.Rows[0][0].ToString();
             }
 
             //coeficiente uniformidad de cultivo suelo sustrato
-            DataTable odt_uc = new DataTable();
-            odt_uc = bd.find_coeficiente_uniformidad(getTitle());
+            DataTable odt_uc = bd.find_coeficiente_uniformidad(getTitle());
             // A blank stored coefficient leaves metroTextBox3 empty, which the save treats as 0.7.
             if (odt_uc.Rows[0][0].ToString() != "")
             {
@@ -1490,7 +1457,6 @@ namespace DSSApplication
             }
 
             //metodo de plantación
-            DataTable odt_mp = new DataTable();
             string met_trans = (string)bd.find_last_metodo_plantacion(getTitle()).Rows[0][0];
             if (met_trans == "Trasplante")
             {
@@ -1505,31 +1471,25 @@ namespace DSSApplication
             }
 
             //climmaaa
-            DataTable odt_clima = new DataTable();
-            DataTable odt_clilimaa = new DataTable();
             int id_get_clima = (int)bd.find_clima(getTitle()).Rows[0][0];
-            odt_clilimaa = bd.find_id_clima(id_get_clima);
-            string nom_clima = (string)odt_clilimaa.Rows[0][0];
-            metroComboBox2.DataSource = odt_clilimaa;
+            DataTable odt_clima = bd.find_id_clima(id_get_clima);
+            string nom_clima = (string)odt_clima.Rows[0][0];
+            metroComboBox2.DataSource = odt_clima;
             load_climate();
             metroComboBox2.DisplayMember = "Place";
             metroComboBox2.SelectedIndex = metroComboBox2.FindStringExact(nom_clima);
 
             //volumen del estiercol
-            DataTable odt_estiercol = new DataTable();
-            odt_estiercol = bd.find_volumen_estiercol(getTitle());
+            DataTable odt_estiercol = bd.find_volumen_estiercol(getTitle());
             metroTextBox8.Text = odt_estiercol.Rows[0][0].ToString();
 
             //tipo estierer
-            DataTable odt_tipo_estiercol = new DataTable();
-            DataTable odt_tipoestierer = new DataTable();
-            DataTable odt_est = new DataTable();
             if ((int)bd.count_tipo_estiercol(getTitle()).Rows[0][0] != 0)
             {
                 int id_tipo_esti = (int)bd.find_tipo_estiercol(getTitle()).Rows[0][0];
                 if (id_tipo_esti != 0)
                 {
-                    odt_est = bd.find_estiercol(id_tipo_esti);
+                    DataTable odt_est = bd.find_estiercol(id_tipo_esti);
                     string nom_est = (string)odt_est.Rows[0][0];
                     metroComboBox1.DataSource = odt_est;
                     load_combo_manure();
@@ -1539,8 +1499,7 @@ namespace DSSApplication
             }
 
             //nmineral
-            DataTable odt_nmineral = new DataTable();
-            odt_nmineral = bd.find_nmineral(getTitle());
+            DataTable odt_nmineral = bd.find_nmineral(getTitle());
             // A stored N mineral printing as "0" checks "Desconocido". This matches the save,
             // which stores 0.0 when the box is checked.
             if (odt_nmineral.Rows[0][0].ToString() == "0")
@@ -1555,13 +1514,10 @@ namespace DSSApplication
             }
 
             //calulo de la ET0
-            DataTable odt_ETO = new DataTable();
             bd.find_ecuacionETo(getTitle());
 
             //checkbox encalado si no hay datos
-            DataTable whitening_dt = new DataTable();
             DataTable g_trans = new DataTable();
-            DataTable odctd_in_whitening = new DataTable();
 
             //id del invernadero
             int id_invern = (int)bd.find_id_greenh(getTitle()).Rows[0][0];
@@ -1611,16 +1567,13 @@ namespace DSSApplication
             }
 
             //nombre del sistema de riego
-            DataTable odt_nom_riego = new DataTable();
-            DataTable odt_irri = new DataTable();
             int id_ri = (int)bd.find_id_diseño_riego(getTitle()).Rows[0][0];
-            odt_irri = bd.find_diseño_riego(id_ri);
+            DataTable odt_irri = bd.find_diseño_riego(id_ri);
             metroComboBox4.DataSource = odt_irri;
             load_irrigation();
             metroComboBox4.DisplayMember = "Nombre";
 
-            DataTable odt_nom_crop = new DataTable();
-            odt_nom_crop = bd.load_modify_dt_crop(getTitle());
+            DataTable odt_nom_crop = bd.load_modify_dt_crop(getTitle());
             int last_crop = (int)odt_nom_crop.Rows[0][0];
             odt_nom_crop = bd.enlazar_crop(last_crop);
             metroComboBox6.DataSource = odt_nom_crop;
@@ -1628,23 +1581,19 @@ namespace DSSApplication
             metroComboBox6.DisplayMember = "Cultivo";
 
             //fecha reciente de aplicación de manure
-            DataTable odt_fecha_aplca = new DataTable();
             DateTime fecha = Convert.ToDateTime(bd.fecha_reciente(getTitle()).Rows[0][0]);
             metroDateTime1.Value = fecha;
 
             //fechas trasplantado y plantación
-            DataTable odt_fechas = new DataTable();
             DateTime fechas = Convert.ToDateTime(bd.fecha_trasplantado_sembrado(getTitle()).Rows[0][0]);
             metroDateTime3.Value = fechas;
             //fechas fin cultivo
-            DataTable odt_fechafincul = new DataTable();
             DateTime fechaFinCultivo = Convert.ToDateTime(bd.fecha_fin_cultivo(getTitle()).Rows[0][0]);
             metroDateTime2.Value = fechaFinCultivo;
 
 
             //fecha de encalado
             DataTable odt_fechas_encalado = new DataTable();
-            odt_fechas_encalado = new DataTable();
             int id_gre = (int)bd.find_id_greenh(getTitle()).Rows[0][0];
             // Same count as the "Sin encalar" test above. It decides whether the application and
             // wash date tables are loaded.
@@ -1658,7 +1607,6 @@ namespace DSSApplication
 
             //fecha de lavado
             DataTable odt_fechas_lavado = new DataTable();
-            odt_fechas_lavado = new DataTable();
             int id_gre1 = (int)bd.find_id_greenh(getTitle()).Rows[0][0];
             int nw1 = (int)bd.count_id_whitening(id_invern).Rows[0][0];
             if (nw1 >= 1)
