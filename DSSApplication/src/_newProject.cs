@@ -136,9 +136,9 @@ namespace DSSApplication
 
         private void metroTile5_Click(object sender, EventArgs e)
         {
-            addmanureform _addmanunure = new addmanureform();
-            _addmanunure.ofr = this;
-            _addmanunure.Show();
+            addmanureform _addmanure = new addmanureform();
+            _addmanure.ofr = this;
+            _addmanure.Show();
         }
 
         private void _newProject_FormClosing(object sender, FormClosingEventArgs e)
